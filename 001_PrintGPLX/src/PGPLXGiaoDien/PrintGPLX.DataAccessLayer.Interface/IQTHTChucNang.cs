@@ -1,0 +1,11 @@
+using PrintGPLX.Entities;
+using System.Data;
+namespace PrintGPLX.DataAccessLayer.Interface
+{
+    internal interface IQTHTChucNang
+    {
+       
+        DataTable getDataTable_QTHT_ChucNang_DanhMuc();
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace PrintGPLX.Config
+{
+    class IPAddress
+    {
+    }
+}

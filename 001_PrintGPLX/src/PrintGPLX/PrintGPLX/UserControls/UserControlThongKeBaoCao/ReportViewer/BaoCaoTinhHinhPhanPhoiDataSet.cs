@@ -1,0 +1,6 @@
+namespace PrintGPLX.UserControls.UserControlThongKeBaoCao.ReportViewer
+{
+    public class BaoCaoTinhHinhPhanPhoiDataSet
+    {
+    }
+}

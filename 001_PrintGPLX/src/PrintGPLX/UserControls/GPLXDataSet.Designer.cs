@@ -1,0 +1,6 @@
+namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX {
+    
+    
+    public class GPLXDataSet {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Norrodor.DataAccess.Repository
+{
+    public class NguoiDungRepository
+    {
+        public NguoiDungRepository()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Norrodor.DBMapping.Models;
+using Norrodor.DataAccess.UnitOfWork;
+using System.Data.Entity;
+namespace Norrodor.DataAccess.Repository
+{
+    public class NguoiLX_GPLXQT_HISRepository : EFRepository<NguoiLX_GPLXQT_HIS>, INguoiLX_GPLXQT_HISRepository
+    {
+        public NguoiLX_GPLXQT_HISRepository(DbContext dbContext)
+            : base(dbContext)
+        { }
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Data.Entity;
+using Norrodor.DBMapping.Models;
+using Norrodor.DataAccess.ModelsExt;
+
+namespace Norrodor.DataAccess.Repository
+{
+    public class HoSoLoiRepository : EFRepository<Norrodor.DBMapping.Models.HoSoLois>, IHoSoLoiRepository
+    {
+        public HoSoLoiRepository(DbContext dbContext)
+            : base(dbContext)
+        { }
+
+        public Norrodor.DBMapping.Models.HoSoLois GetByKeys(int mahosolois)
+        {
+            return DbSet.FirstOrDefault(f => f.MaHoSoLoi.Equals(mahosolois));
+        }
+
+        public void AddOrUpdate(Norrodor.DBMapping.Models.HoSoLois HoSoLoiActions)
+        {
+            if (HoSoLoiActions == null)
+                return;
+            Norrodor.DBMapping.Models.HoSoLois context = GetById(HoSoLoiActions.MaHoSoLoi);
+            if (context == null)
+            {
+                Add(HoSoLoiActions);
+            }
+            else
+            {
+                context.MaDK = HoSoLoiActions.MaDK;
+                context.SoPhoi = HoSoLoiActions.SoPhoi;
+                context.SoGPLX = HoSoLoiActions.SoGPLX;
+                context.LyDo = HoSoLoiActions.LyDo;
+                context.GhiChu = HoSoLoiActions.GhiChu;
+                context.TrangThai = HoSoLoiActions.TrangThai;
+                Update(context);
+            }
+            Save();
+        }
+
+        public IEnumerable<HoSoLoi_TrangThaiGPLX> Find(Norrodor.DBMapping.Models.HoSoLois hs)
+        {
+            var result = from s in DbSet
+                         where (string.IsNullOrEmpty(hs.MaDK) || s.MaDK.ToLower().Contains(hs.MaDK.ToLower()))
+                         && (string.IsNullOrEmpty(hs.SoPhoi) || s.SoPhoi.ToLower().Contains(hs.SoPhoi.ToLower()))
+                         && (string.IsNullOrEmpty(hs.SoGPLX) || s.SoGPLX.ToLower().Contains(hs.SoGPLX.ToLower()))
+                         && (hs.NgayTao.HasValue == false || s.NgayTao.Value.CompareTo(hs.NgayTao.Value) == 0)
+                         && (string.IsNullOrEmpty(hs.TrangThai) || s.TrangThai.ToLower().Contains(hs.TrangThai.ToLower()))
+                         orderby s.NgayTao descending
+                         select new HoSoLoi_TrangThaiGPLX()
+                         {
+                             MaHoSoLoi = s.MaHoSoLoi,
+                             MaDK = s.MaDK,
+                             SoPhoi = s.SoPhoi,
+                             SoGPLX = s.SoGPLX,
+                             HovaTen = s.NguoiLX_GPLXQT.HoVaTen,
+                             LyDo = s.LyDo,
+                             GhiChu = s.GhiChu,
+                             NgayTao = s.NgayTao,
+                             NguoiTao = s.NguoiTao,
+                             MaTT = s.TrangThai,
+                             TenTT = s.TrangThaiGPLX.TenTTIn,
+                             TrangThaiGPLX = s.TrangThaiGPLX,
+                             NguoiLX_GPLXQT = s.NguoiLX_GPLXQT
+                         };
+            return result;
+        }
+
+        public IEnumerable<HoSoLoi_TrangThaiGPLX> FindReport(DateTime tuNgay, DateTime denNgay)
+        {
+            var result = from p in DbSet
+                         where (DateTime.MinValue.CompareTo(tuNgay) == 0 || p.NgayTao >= tuNgay)
+                         && (DateTime.MinValue.CompareTo(denNgay) == 0 || p.NgayTao <= denNgay)
+                         orderby p.SoPhoi
+                         select new HoSoLoi_TrangThaiGPLX()
+                         {
+                             MaHoSoLoi = p.MaHoSoLoi,
+                             MaDK = p.MaDK,
+                             SoPhoi = p.SoPhoi,
+                             SoGPLX = p.SoGPLX,
+                             HovaTen = p.NguoiLX_GPLXQT.HoVaTen,
+                             LyDo = p.LyDo,
+                             GhiChu = p.GhiChu,
+                             NgayTao = p.NgayTao,
+                             NguoiTao = p.NguoiTao,
+                             MaTT = p.TrangThai,
+                             TenTT = p.TrangThaiGPLX.TenTTIn,
+                             TrangThaiGPLX = p.TrangThaiGPLX,
+                             NguoiLX_GPLXQT = p.NguoiLX_GPLXQT
+                         };
+            return result;
+        }
+
+        public IEnumerable<HoSoLoi_TrangThaiGPLX> GetAllOrderBy()
+        {
+            var result = from s in DbSet.Where(w => w.SoPhoi != null).OrderByDescending(o => o.NgayTao)
+                         select new HoSoLoi_TrangThaiGPLX()
+                         {
+                             MaHoSoLoi = s.MaHoSoLoi,
+                             MaDK = s.MaDK,
+                             SoPhoi = s.SoPhoi,
+                             SoGPLX = s.SoGPLX,
+                             LyDo = s.LyDo,
+                             GhiChu = s.GhiChu,
+                             NgayTao = s.NgayTao,
+                             NguoiTao = s.NguoiTao,
+                             MaTT = s.TrangThai,
+                             TenTT = s.TrangThaiGPLX.TenTTIn,
+                             TrangThaiGPLX = s.TrangThaiGPLX,
+                             NguoiLX_GPLXQT = s.NguoiLX_GPLXQT
+                         };
+            return result;
+        }
+
+        public Norrodor.DBMapping.Models.HoSoLois GetHoSoLoi(string sophoi)
+        {
+            return DbSet.FirstOrDefault(f => f.SoPhoi == sophoi);
+        }
+
+        public IEnumerable<Norrodor.DBMapping.Models.HoSoLois> GetByHangGPLXQT(string tenHangGPLXQT, string NamBaoCao)
+        {
+            return DbSet.Where(p =>
+                    (p.NguoiLX_GPLXQT.MaTT.Equals("06") || p.NguoiLX_GPLXQT.MaTT.Equals("12") || p.NguoiLX_GPLXQT.MaTT.Equals("13"))
+                && (p.NguoiLX_GPLXQT.HangGPLXQT.Contains(tenHangGPLXQT))
+                && (p.NguoiLX_GPLXQT.NgayKy.Value.Year.ToString().Equals(NamBaoCao)));
+        }
+    }
+}

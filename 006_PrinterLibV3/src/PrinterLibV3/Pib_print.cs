@@ -1,0 +1,205 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Norrodor.PrinterLibrary
+{
+    public class ReadTPrinterPib
+    {
+        static int PRINTER_MAX_STRING_LENGTH = 1024;
+
+        [DllImport("TPrintLIB_E3000.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "?initDLL@CTPrintLIB@@QAE_NXZ")]
+        public static extern void initDLL();
+
+        [DllImport("TPrintLIB_E3000.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "?exitDLL@CTPrintLIB@@QAE_NXZ")]
+        public static extern void exitDLL();
+
+        [DllImport("TPrintLIB_E3000.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "?TPrintLibIO@CTPrintLIB@@QAE_NPAD00PAH01@Z")]
+        private static extern bool TPrintLibIO(IntPtr cpstrPRNname,
+           IntPtr cpstrCMDtype,
+           IntPtr cpstrCommand,
+           ref int ipCommand,
+           IntPtr cpstrResult,
+           ref int ipResult);
+
+        public static bool IsPrintSupported(string name)
+        {
+
+            initDLL();
+            IntPtr IntPtrPRNname;
+            IntPtr IntPtrCMDtype;
+            IntPtr IntPtrCommand;
+            IntPtr IntPtrResult;
+            int iCommand = 2;
+            int iResult = -1;
+
+
+            IntPtrPRNname = Marshal.StringToCoTaskMemAnsi(name);
+            IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("GET_PRN_INFO");
+            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+
+            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrResult = Marshal.StringToHGlobalUni(b);
+
+            exitDLL();
+
+            TPrintLibIO(
+                IntPtrPRNname,
+                IntPtrCMDtype,
+                IntPtrCommand,
+                ref iCommand,
+                IntPtrResult,
+                ref iResult);
+
+            return iResult == 1;
+        }
+
+        public static string[] ListSupportedPrinter()
+        {
+
+            initDLL();
+            IntPtr IntPtrPRNname;
+            IntPtr IntPtrCMDtype;
+            IntPtr IntPtrCommand;
+            IntPtr IntPtrResult;
+            int iCommand = 0;
+            int iResult = 0;
+
+            IntPtrPRNname = Marshal.StringToCoTaskMemAnsi("");
+            IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("PRN_READ");
+            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+
+            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrResult = Marshal.StringToHGlobalUni(b);
+
+            exitDLL();
+
+            TPrintLibIO(
+                IntPtrPRNname,
+                IntPtrCMDtype,
+                IntPtrCommand,
+                ref iCommand,
+                IntPtrResult,
+                ref iResult);
+            Console.WriteLine("So luong may in ho tro = " + iResult);
+            return null;
+        }
+
+        public static bool GetPrinterStatus(string name, ref int ipResult)
+        {
+            initDLL();
+            IntPtr IntPtrPRNname;
+            IntPtr IntPtrCMDtype;
+            IntPtr IntPtrCommand;
+            IntPtr IntPtrResult;
+            int iCommand = 2;
+
+
+            IntPtrPRNname = Marshal.StringToCoTaskMemAnsi(name);
+            IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("PRINTER_STATUS");
+            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+
+            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrResult = Marshal.StringToHGlobalUni(b);
+
+            exitDLL();
+            return TPrintLibIO(
+                IntPtrPRNname,
+                IntPtrCMDtype,
+                IntPtrCommand,
+                ref iCommand,
+                IntPtrResult,
+                ref ipResult);
+        }
+
+        public static bool GetTrayStatus(string name, ref int ipResult)
+        {
+            initDLL();
+            IntPtr IntPtrPRNname;
+            IntPtr IntPtrCMDtype;
+            IntPtr IntPtrCommand;
+            IntPtr IntPtrResult;
+            int iCommand = 0;
+
+
+            IntPtrPRNname = Marshal.StringToCoTaskMemAnsi(name);
+            IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("TRAY_STATUS");
+            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+
+            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrResult = Marshal.StringToHGlobalUni(b);
+            exitDLL();
+            ipResult = -1;
+            return TPrintLibIO(
+                IntPtrPRNname,
+                IntPtrCMDtype,
+                IntPtrCommand,
+                ref iCommand,
+                IntPtrResult,
+                ref ipResult);
+        }
+
+        public static bool GetClean(string name, int value, ref int ipResult)
+        {
+            initDLL();
+            IntPtr IntPtrPRNname;
+            IntPtr IntPtrCMDtype;
+            IntPtr IntPtrCommand;
+            IntPtr IntPtrResult;
+            int iCommand = value;
+
+
+            IntPtrPRNname = Marshal.StringToCoTaskMemAnsi(name);
+            IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("CLEAN");
+            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+
+            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrResult = Marshal.StringToHGlobalUni(b);
+            exitDLL();
+            ipResult = -1;
+            return TPrintLibIO(
+                IntPtrPRNname,
+                IntPtrCMDtype,
+                IntPtrCommand,
+                ref iCommand,
+                IntPtrResult,
+                ref ipResult);
+
+        }
+
+        public static bool Tray_After_Print(string name, int value, ref int ipResult)
+        {
+            initDLL();
+            IntPtr IntPtrPRNname;
+            IntPtr IntPtrCMDtype;
+            IntPtr IntPtrCommand;
+            IntPtr IntPtrResult;
+            int iCommand = value;
+
+
+            IntPtrPRNname = Marshal.StringToCoTaskMemAnsi(name);
+            IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("KEEP_AFTER_PRINT");
+            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+
+            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
+            IntPtrResult = Marshal.StringToHGlobalUni(b);
+            exitDLL();
+            ipResult = -1;
+            return TPrintLibIO(
+                IntPtrPRNname,
+                IntPtrCMDtype,
+                IntPtrCommand,
+                ref iCommand,
+                IntPtrResult,
+                ref ipResult);
+
+        }
+
+
+    }
+}
