@@ -58,4 +58,35 @@ namespace Microsoft.Office.Interop.Excel
 		[global::System.Runtime.InteropServices.DispId(1925)]
 		void SaveAs([global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Filename, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object FileFormat, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Password, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object WriteResPassword, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object ReadOnlyRecommended, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object CreateBackup, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.DefaultParameterValue(XlSaveAsAccessMode.xlNoChange)] XlSaveAsAccessMode AccessMode, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object ConflictResolution, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object AddToMru, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object TextCodepage, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object TextVisualLayout, [global::System.Runtime.InteropServices.In()] [global::System.Runtime.InteropServices.Optional()] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Local);
 	}
+	/// <summary>
+	///       The enum XlSaveAsAccessMode. </summary>
+	[global::System.Runtime.InteropServices.TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.XlSaveAsAccessMode")]
+	public enum XlSaveAsAccessMode : int
+	{
+		/// <summary>
+		///       The field xlExclusive. </summary>
+		xlExclusive = 3,
+		/// <summary>
+		///       The field xlNoChange. </summary>
+		xlNoChange = 1,
+		/// <summary>
+		///       The field xlShared. </summary>
+		xlShared = 2,
+	}
+	/// <summary>
+	///       The interface type Range. </summary>
+	[global::System.Runtime.InteropServices.ComImport()]
+	[global::System.Runtime.InteropServices.Guid("00020846-0000-0000-C000-000000000046")]
+	[global::System.Runtime.InteropServices.TypeIdentifier()]
+	public interface Range
+	{
+	}
+	/// <summary>
+	///       The interface type Sheets. </summary>
+	[global::System.Runtime.InteropServices.ComImport()]
+	[global::System.Runtime.InteropServices.Guid("000208D7-0000-0000-C000-000000000046")]
+	[global::System.Runtime.InteropServices.TypeIdentifier()]
+	public interface Sheets
+	{
+	}
 }

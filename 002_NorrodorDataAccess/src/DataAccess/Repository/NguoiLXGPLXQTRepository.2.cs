@@ -2,12 +2,10 @@ using System;
 using Norrodor.DBMapping.Models;
 using System.Collections.Generic;
 using System.Linq;
-using Norrodor.DataAccess.EntityFrameworkImpl;
-using Norrodor.DataAccess.EntityFrameworkImpl.Repository;
 
 namespace Norrodor.DataAccess.Repository
 {
-    public class NguoiLXGPLXQTRepository : EFRepository<NguoiLX_GPLXQT>, INguoiLXGPLXQTRepository
+    public partial class NguoiLXGPLXQTRepository : EFRepository<NguoiLX_GPLXQT>, INguoiLXGPLXQTRepository
     {
         public IEnumerable<NguoiLX_GPLXQT> danhSachTraCuuGPLX(string hoten,
             DateTime ngaySinh, string soCMT, string soHoSo, DateTime ngayCapTu,

@@ -1,7 +1,5 @@
 using System.Linq;
-using Norrodor.DBMapping.EF;
 using Norrodor.DBMapping.Models;
-using Norrodor.DataAccess.UnitOfWork;
 namespace Norrodor.DataAccess.Repository
 {
     internal class NguoiLXHoSoRepository : EFRepository<NguoiLX_HoSo>, INguoiLXHoSoRepository

@@ -1,5 +1,4 @@
 using Norrodor.DBMapping.Models;
-using Norrodor.DataAccess.UnitOfWork;
 using System.Data.Entity;
 namespace Norrodor.DataAccess.Repository
 {

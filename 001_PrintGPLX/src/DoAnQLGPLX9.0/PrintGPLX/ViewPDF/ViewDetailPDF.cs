@@ -5,7 +5,6 @@ using System.IO;
 using iTextSharp.text;
 using PrintGPLX.Config;
 using Norrodor.DataAccess;
-using Norrodor.DigitalSigned.DocServiceReference;
 using Norrodor.Utils;
 using Image = iTextSharp.text.Image;
 

@@ -9,7 +9,6 @@ using System.Data;
 using log4net;
 using PrintGPLX.Entities;
 using PrintGPLX.DataAccessLayer;
-using PrintGPLX.BusinessLayer;
 using PrintGPLX.DataAccessLayer.Interface;
 
 #endregion

@@ -5,7 +5,7 @@ using System.Data.Entity;
 
 namespace Norrodor.DataAccess.Repository
 {
-    public class NguoiLXGPLXQTRepository : EFRepository<NguoiLX_GPLXQT>, INguoiLXGPLXQTRepository
+    public partial class NguoiLXGPLXQTRepository : EFRepository<NguoiLX_GPLXQT>, INguoiLXGPLXQTRepository
     {
         public NguoiLXGPLXQTRepository(DbContext dbContext)
             : base(dbContext)

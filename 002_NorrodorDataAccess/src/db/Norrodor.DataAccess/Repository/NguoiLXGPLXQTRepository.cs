@@ -11,7 +11,7 @@ using System.Data.Entity.Infrastructure;
 
 namespace Norrodor.DataAccess.Repository
 {
-    public class NguoiLXGPLXQTRepository : EFRepository<NguoiLX_GPLXQT>, INguoiLXGPLXQTRepository
+    public partial class NguoiLXGPLXQTRepository : EFRepository<NguoiLX_GPLXQT>, INguoiLXGPLXQTRepository
     {
         #region Methods
 
