@@ -3,7 +3,9 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
-PACKAGES="mono-complete libgdiplus xvfb xauth"
+PACKAGES="mono-complete libgdiplus xvfb xauth postgresql"
+DB=gplx_quocte
+DB_CONN="Data Source=127.0.0.1,1433;Initial Catalog=$DB;User ID=gplx;Password=gplx"
 
 setup() {
     local missing=""
@@ -16,14 +18,42 @@ setup() {
     fi
 }
 
+pg() { runuser -u postgres -- "$@"; }
+
+# PostgreSQL, the SQL Server stand-in (stubs/SqlServer) in front of it, and the program's database;
+# "fresh" loads the database anew.
+database() {
+    pg_ctlcluster 15 main start 2>/dev/null || true
+    pg psql -tAc "SELECT 1 FROM pg_roles WHERE rolname = 'gplx'" | grep -q 1 ||
+        pg psql -qc "CREATE ROLE gplx LOGIN PASSWORD 'gplx'"
+    [ "${1:-}" = fresh ] && pg dropdb --if-exists "$DB"
+    local load=""
+    if ! pg psql -tAc "SELECT 1 FROM pg_database WHERE datname = '$DB'" | grep -q 1; then
+        pg createdb -O gplx "$DB"
+        pg psql -q -d "$DB" < stubs/SqlServer/postgres.sql
+        load=1
+    fi
+    if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
+        dotnet build -v q -o stubs/SqlServer/bin/run stubs/SqlServer/SqlServer.csproj >/dev/null
+        nohup dotnet stubs/SqlServer/bin/run/SqlServer.dll >/tmp/sqlserver-standin.log 2>&1 &
+        for _ in $(seq 60); do (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 1; done
+    fi
+    if [ -n "$load" ]; then
+        csharp -r:System.Data -e "var c = new System.Data.SqlClient.SqlConnection(\"$DB_CONN\"); c.Open();
+            new System.Data.SqlClient.SqlCommand(System.IO.File.ReadAllText(\"001_PrintGPLX/src/PrintGPLX/Database/gplx_quocte.sql\"), c).ExecuteNonQuery();"
+    fi
+}
+
 case "${1:-}" in
     test)
         setup
+        database fresh
         dotnet build 001_PrintGPLX/src/PrintGPLX/PrintGPLX.csproj
         xvfb-run -a dotnet test tests/PrintGPLX.Tests/PrintGPLX.Tests.csproj
         ;;
     start)
         setup
+        database
         dotnet build 001_PrintGPLX/src/PrintGPLX/PrintGPLX.csproj
         mono 001_PrintGPLX/src/PrintGPLX/bin/Debug/net48/PrintGPLX.exe
         ;;
