@@ -426,7 +426,7 @@ sealed class Session
                 }
                 if (!text) return (data, NpgsqlDbType.Bytea);
                 bool unicode = type == 0xE7 || type == 0xEF;
-                return (data == null ? null : (unicode ? Encoding.Unicode : Encoding.Latin1).GetString(data), NpgsqlDbType.Text);
+                return (data == null ? null : (unicode ? Encoding.Unicode : Encoding.Latin1).GetString(data), NpgsqlDbType.Citext);
             }
             default:
                 throw new NotSupportedException("TDS type 0x" + type.ToString("X2"));

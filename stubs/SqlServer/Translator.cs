@@ -23,7 +23,8 @@ static class Translator
     static readonly Dictionary<string, string> Types = new(StringComparer.OrdinalIgnoreCase)
     {
         ["bit"] = "boolean", ["datetime"] = "timestamp", ["datetime2"] = "timestamp", ["smalldatetime"] = "timestamp",
-        ["nvarchar"] = "varchar", ["nchar"] = "char", ["ntext"] = "text", ["tinyint"] = "smallint",
+        ["varchar"] = "citext", ["nvarchar"] = "citext", ["char"] = "citext", ["nchar"] = "citext", ["text"] = "citext",
+        ["ntext"] = "citext", ["tinyint"] = "smallint",
         ["varbinary"] = "bytea", ["image"] = "bytea", ["uniqueidentifier"] = "uuid", ["float"] = "float8",
         ["money"] = "numeric(19,4)"
     };
@@ -235,16 +236,11 @@ static class Translator
                 continue;
             }
             if (Is(next, "(") && Function(t, i, n, o, names, ref i)) continue;
-            if ((Is(tok, "varchar") || Is(tok, "nvarchar") || Is(tok, "varbinary")) && Is(next, "(") && Is(At(t, NextNonSpace(t, n)), "max"))
-            {
-                o.Add(new Tok(Kind.Word, Is(tok, "varbinary") ? "bytea" : "text"));
-                i = Close(t, n);
-                continue;
-            }
             if (Types.TryGetValue(w, out var type))
             {
+                // strings are citext, as SQL Server compares them without case; their length goes
                 o.Add(new Tok(Kind.Word, type));
-                if (type == "bytea" && Is(next, "(")) i = Close(t, n);
+                if ((type == "bytea" || type == "citext") && Is(next, "(")) i = Close(t, n);
                 continue;
             }
             if (!Keywords.Contains(w) && !Is(next, "(") && names.TryGetValue(w.ToLowerInvariant(), out var name))
@@ -278,6 +274,8 @@ static class Translator
         string sql;
         switch (f)
         {
+            case "lower":
+            case "upper": sql = "CAST(" + f + "(" + Arg(Args(t, open, close)[0]) + ") AS citext)"; break;
             case "len": sql = "length(" + Arg(Args(t, open, close)[0]) + ")"; break;
             case "isnull": sql = "COALESCE(" + string.Join(", ", Args(t, open, close).Select(Arg)) + ")"; break;
             case "getdate":

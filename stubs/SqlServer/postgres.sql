@@ -1,6 +1,9 @@
 -- Stand-in for SQL Server (not a real one): what T-SQL allows and PostgreSQL does not, made so in the
 -- database that the stand-in hands its statements to. Run once as the PostgreSQL superuser.
 
+-- strings are citext, compared without case as SQL Server does
+CREATE EXTENSION IF NOT EXISTS citext;
+
 -- bit columns are boolean here; T-SQL compares them with 1 and 0 and assigns 1 and 0 to them
 CREATE OR REPLACE FUNCTION bool_eq_int(boolean, integer) RETURNS boolean AS 'SELECT $1 = ($2 <> 0)' LANGUAGE sql IMMUTABLE;
 CREATE OR REPLACE FUNCTION int_eq_bool(integer, boolean) RETURNS boolean AS 'SELECT ($1 <> 0) = $2' LANGUAGE sql IMMUTABLE;

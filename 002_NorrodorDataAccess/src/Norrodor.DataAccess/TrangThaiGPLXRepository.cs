@@ -9,6 +9,10 @@ using Norrodor.DataAccess.ModelsExt;
 
 namespace Norrodor.DataAccess.Repository
 {
+    public interface ITrangThaiGPLXRepository : IRepository<TrangThaiGPLX>
+    {
+    }
+
     /// <summary>
     /// TrangThaiGPLXRepository
     /// </summary>

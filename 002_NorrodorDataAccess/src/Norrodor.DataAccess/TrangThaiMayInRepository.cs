@@ -5,6 +5,10 @@ using Norrodor.DBMapping.Models;
 
 namespace Norrodor.DataAccess.Repository
 {
+    public interface ITrangThaiMayInRepository : IRepository<DM_TrangThaiMayIn>
+    {
+    }
+
     /// <summary>
     /// TrangThaiMayInRepository
     /// </summary>

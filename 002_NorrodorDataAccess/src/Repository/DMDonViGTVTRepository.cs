@@ -6,6 +6,10 @@ using Norrodor.DBMapping.Models;
 
 namespace Norrodor.DataAccess.Repository
 {
+    public interface IDMDonViGTVTRepository : IRepository<DM_DonViGTVT>
+    {
+    }
+
     public class DMDonViGTVTRepository : EFRepository<DM_DonViGTVT>, IDMDonViGTVTRepository
     {
         public DMDonViGTVTRepository(DbContext dbContext)

@@ -7,6 +7,10 @@ using Norrodor.DBMapping.Models;
 
 namespace Norrodor.DataAccess.Repository
 {
+    public interface IDMHangGPLXRepository : IRepository<DM_HangGPLX>
+    {
+    }
+
     public class DMHangGPLXRepository : EFRepository<DM_HangGPLX>, IDMHangGPLXRepository
     {
         public DMHangGPLXRepository(DbContext dbContext)

@@ -2,6 +2,10 @@ using System.Linq;
 using Norrodor.DBMapping.Models;
 namespace Norrodor.DataAccess.Repository
 {
+    public interface INguoiLXHoSoRepository : IRepository<NguoiLX_HoSo>
+    {
+    }
+
     internal class NguoiLXHoSoRepository : EFRepository<NguoiLX_HoSo>, INguoiLXHoSoRepository
     {
         public NguoiLXHoSoRepository(System.Data.Entity.DbContext dbContext)

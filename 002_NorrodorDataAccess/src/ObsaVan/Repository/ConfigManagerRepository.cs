@@ -8,6 +8,10 @@ using System.Linq.Expressions;
 
 namespace Norrodor.DataAccess.Repository
 {
+    public interface IConfigManagerRepository : IRepository<ConfigManager>
+    {
+    }
+
     public class ConfigManagerRepository : EFRepository<ConfigManager>, IConfigManagerRepository
     {
 

@@ -5,6 +5,10 @@ using Norrodor.DBMapping.Models;
 
 namespace Norrodor.DataAccess.Repository
 {
+    public interface IChuKyRepository : IRepository<ChuKy>
+    {
+    }
+
     public class ChuKyRepository : EFRepository<ChuKy>, IChuKyRepository
     {
         public ChuKyRepository(DbContext dbContext) : base(dbContext)

@@ -7,6 +7,10 @@ using Norrodor.DataAccess.ModelsExt;
 
 namespace Norrodor.DataAccess.Repository
 {
+    public interface IHoSoLoiRepository : IRepository<Norrodor.DBMapping.Models.HoSoLois>
+    {
+    }
+
     public class HoSoLoiRepository : EFRepository<Norrodor.DBMapping.Models.HoSoLois>, IHoSoLoiRepository
     {
         public HoSoLoiRepository(DbContext dbContext)

@@ -86,7 +86,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
         private void loadComboboxTrangThai()
         {
             string[] key = {TrangThaiNguoiLXGPLX.TRANG_THAI_HET_HAN, TrangThaiNguoiLXGPLX.CHO_KY_DUYET};
-            foreach (var item in unitOfWork.TrangThais.GetTrangThaiByKey(key))
+            foreach (var item in unitOfWork.TrangThaiGPLXs.GetTrangThaiByKey(key))
             {
                 cboTrangThai.Items.Add(item);
             }

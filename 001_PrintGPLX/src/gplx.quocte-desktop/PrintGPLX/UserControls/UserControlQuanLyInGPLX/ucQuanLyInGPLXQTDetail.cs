@@ -119,7 +119,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
         {
             ComboboxTrangThai comTrangThai = new ComboboxTrangThai("", "- - Chọn - -");
             cboTrangThai.Items.Add(comTrangThai);
-            foreach (ComboboxTrangThai trangThai in unitOfWork.TrangThais.GetTrangThaiByKey(itemsCbo))
+            foreach (ComboboxTrangThai trangThai in unitOfWork.TrangThaiGPLXs.GetTrangThaiByKey(itemsCbo))
             {
                 cboTrangThai.Items.Add(trangThai);
             }
@@ -308,7 +308,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
                                 if (row.Cells["chk"].Value != null && row.Cells["chk"].Value.ToString().ToLower().Equals("true"))
                                 {
                                     row.Cells["MaTT"].Value = TrangThaiNguoiLXGPLX.DA_NHAP_SO_PHOI;
-                                    row.Cells["TenTTIn"].Value = unitOfWork.TrangThais.GetByKey(TrangThaiNguoiLXGPLX.DA_NHAP_SO_PHOI).TenTTIn;
+                                    row.Cells["TenTTIn"].Value = unitOfWork.TrangThaiGPLXs.GetByKey(TrangThaiNguoiLXGPLX.DA_NHAP_SO_PHOI).TenTTIn;
                                     row.Cells["SoPhoi"].Value = lstSoPhoi[i];
                                     i++;
                                 }
@@ -671,7 +671,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
                     if (row.Cells["chk"].Value != null && row.Cells["chk"].Value.ToString().ToLower().Equals("true"))
                     {
                         row.Cells["MaTT"].Value = TrangThaiNguoiLXGPLX.DA_NHAP_SO_PHOI;
-                        row.Cells["TenTTIn"].Value = unitOfWork.TrangThais.GetByKey(TrangThaiNguoiLXGPLX.DA_NHAP_SO_PHOI).TenTTIn;
+                        row.Cells["TenTTIn"].Value = unitOfWork.TrangThaiGPLXs.GetByKey(TrangThaiNguoiLXGPLX.DA_NHAP_SO_PHOI).TenTTIn;
                         row.Cells["SoPhoi"].Value = lstSoPhoi[i];
                         i++;
                     }

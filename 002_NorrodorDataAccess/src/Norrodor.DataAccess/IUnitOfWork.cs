@@ -1,0 +1,7 @@
+namespace Norrodor.DataAccess
+{
+    public interface IUnitOfWork
+    {
+        void Save();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Norrodor.DBMapping.Models
+{
+    public class DM_TrangThaiMayIn
+    {
+        public int MaTrangThai { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Norrodor.DBMapping.Models
+{
+    public class sysdiagram
+    {
+        public int diagram_id { get; set; }
+    }
+}
