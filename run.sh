@@ -26,7 +26,10 @@ database() {
     pg_ctlcluster 15 main start 2>/dev/null || true
     pg psql -tAc "SELECT 1 FROM pg_roles WHERE rolname = 'gplx'" | grep -q 1 ||
         pg psql -qc "CREATE ROLE gplx LOGIN PASSWORD 'gplx'"
-    [ "${1:-}" = fresh ] && pg dropdb --if-exists "$DB"
+    if [ "${1:-}" = fresh ]; then
+        pkill -f stubs/SqlServer/bin/run/SqlServer.dll && sleep 1 || true
+        pg dropdb --if-exists "$DB"
+    fi
     local load=""
     if ! pg psql -tAc "SELECT 1 FROM pg_database WHERE datname = '$DB'" | grep -q 1; then
         pg createdb -O gplx "$DB"

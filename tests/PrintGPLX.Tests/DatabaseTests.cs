@@ -1,7 +1,10 @@
+using System.Data;
 using System.Data.SqlClient;
+using Norrodor.DataAccess;
 using PrintGPLX.DataAccessLayer;
 using PrintGPLX.DataAccessLayer.EntitiesDAL;
 using PrintGPLX.Entities;
+using System.Linq;
 using Xunit;
 
 namespace PrintGPLX.Tests
@@ -24,6 +27,21 @@ namespace PrintGPLX.Tests
             SqlException e = Assert.Throws<SqlException>(() => new ConnectDataBaseGPLX().commandResult("select NoSuchColumn from ConfigManager", null));
 
             Assert.Contains("nosuchcolumn", e.Message);
+        }
+
+        [Fact]
+        public void ConfigurationEntriesAreFilteredByNameValueAndActiveBit()
+        {
+            ConfigManagerDAL dal = new ConfigManagerDAL();
+            string name = TestData.NewKey("OFF_");
+            new UnitOfWork().ConfigManagers.AddOrUpdate(new Norrodor.DBMapping.Models.ConfigManager { ConfigName = name, Value = "7", isActive = false });
+
+            DataTable byName = dal.danhSachCauHinh("CACHET_CHAR", null, true);
+            Assert.Equal("|", byName.Rows[0]["Value"]);
+            Assert.Single(byName.Rows.Cast<DataRow>());
+            Assert.Equal(0, dal.danhSachCauHinh("CACHET_CHAR", "x", true).Rows.Count);
+            Assert.Equal(0, dal.danhSachCauHinh(name, null, true).Rows.Count);
+            Assert.Equal(1, dal.danhSachCauHinh(name, "7", false).Rows.Count);
         }
     }
 }

@@ -1,4 +1,5 @@
 -- PrintGPLX database: the tables the program reads and writes, and the data it needs to run.
+-- The configuration screen leaves out entries 17 and 20 (VP_IN_GPLX_QT, PATH_REPORT).
 
 CREATE TABLE [QTHT_NguoiDung] (
     [UserName] varchar(50) NOT NULL PRIMARY KEY,
@@ -218,4 +219,12 @@ INSERT INTO [ConfigManager] ([ConfigName], [Value], [isActive], [CreateDate], [U
 ('DELTA_NOICUTRU_Y', '0', 1, GETDATE(), 'admin', N'Dịch dọc nơi cư trú'),
 ('CACHET_CHAR', '|', 1, GETDATE(), 'admin', N'Ký tự ngăn cách các hạng GPLX Quốc tế'),
 ('PATH_VIEW_TRANG_BIA', '/tmp/PrintGPLX/TrangBia', 1, GETDATE(), 'admin', N'Thư mục bản xem trước trang bìa'),
-('PATH_VIEW_TRANG_CA_NHAN', '/tmp/PrintGPLX/TrangCaNhan', 1, GETDATE(), 'admin', N'Thư mục bản xem trước trang cá nhân');
+('PATH_VIEW_TRANG_CA_NHAN', '/tmp/PrintGPLX/TrangCaNhan', 1, GETDATE(), 'admin', N'Thư mục bản xem trước trang cá nhân'),
+('PATH_WEBSERVICE_SEND', 'http://127.0.0.1/DongBo/NguoiLX', 1, GETDATE(), 'admin', N'Dịch vụ gửi hồ sơ lên trung ương'),
+('PATH_WEBSERVICE_RECEIPT', 'http://127.0.0.1/DongBo/NhanHoSo', 1, GETDATE(), 'admin', N'Dịch vụ nhận hồ sơ từ trung ương'),
+('PATH_WEBSERVICE_HOSOLOI_SEND', 'http://127.0.0.1/DongBo/HoSoLoi', 1, GETDATE(), 'admin', N'Dịch vụ gửi hồ sơ lỗi lên trung ương'),
+('VP_IN_GPLX_QT', '01', 1, GETDATE(), 'admin', N'Mã văn phòng in GPLX Quốc tế'),
+('TINH_THANHPHO', N'Hà Nội', 1, GETDATE(), 'admin', N'Tỉnh, thành phố'),
+('PATH_SIGNATURE_IMAGE', '/tmp/PrintGPLX/ChuKy', 1, GETDATE(), 'admin', N'Thư mục ảnh chữ ký'),
+('PATH_REPORT', '/tmp/PrintGPLX/BaoCao', 1, GETDATE(), 'admin', N'Thư mục báo cáo'),
+('DEFAULT_SIG_PEN_WIDTH', '2', 1, GETDATE(), 'admin', N'Độ dày nét bút chữ ký');
