@@ -243,7 +243,10 @@ static class Translator
                 if ((type == "bytea" || type == "citext") && Is(next, "(")) i = Close(t, n);
                 continue;
             }
-            if (!Keywords.Contains(w) && !Is(next, "(") && names.TryGetValue(w.ToLowerInvariant(), out var name))
+            // a name is a function call when a parenthesis follows, but for a table after INTO, TABLE or REFERENCES
+            var before = o.LastOrDefault(x => x.Kind != Kind.Space);
+            bool table = Is(before, "INTO") || Is(before, "TABLE") || Is(before, "REFERENCES");
+            if (!Keywords.Contains(w) && (table || !Is(next, "(")) && names.TryGetValue(w.ToLowerInvariant(), out var name))
             {
                 o.Add(new Tok(Kind.Id, name));
                 continue;
