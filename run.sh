@@ -51,12 +51,14 @@ case "${1:-}" in
     test)
         setup
         database fresh
+        bash stubs/token/make-token.sh
         dotnet build 001_PrintGPLX/src/PrintGPLX/PrintGPLX.csproj
         xvfb-run -a dotnet test tests/PrintGPLX.Tests/PrintGPLX.Tests.csproj
         ;;
     start)
         setup
         database
+        bash stubs/token/make-token.sh
         dotnet build 001_PrintGPLX/src/PrintGPLX/PrintGPLX.csproj
         mono 001_PrintGPLX/src/PrintGPLX/bin/Debug/net48/PrintGPLX.exe
         ;;

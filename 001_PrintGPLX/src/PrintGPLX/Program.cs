@@ -11,7 +11,14 @@ namespace PrintGPLX
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmDangNhap());
+            using (frmDangNhap dangNhap = new frmDangNhap())
+            {
+                if (dangNhap.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+            Application.Run(new frmMain());
         }
     }
 }

@@ -92,9 +92,13 @@ namespace Norrodor.DigitalSigned
                 throw new CryptographicException("Có lỗi xác thực token");
             }
         }
+        public static string digitalSign(string tokenName, string data)
+        {
+            return PrintSigned.digitalSign(tokenName, PrintSigned.calculateHash(PrintSigned.getBytes(data)));
+        }
         public static bool digitalVerify(string certificate, string signature, string data)
         {
-            return true;
+            return PrintSigned.digitalVerify(certificate, signature, PrintSigned.calculateHash(PrintSigned.getBytes(data)));
         }
         private static bool digitalVerify(string certificate, string signature, byte[] data)
         {

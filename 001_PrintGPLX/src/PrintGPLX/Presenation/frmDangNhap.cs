@@ -44,10 +44,7 @@ namespace PrintGPLX.Presenation
                 MessageBox.Show(mMessengeLogin.LOGIN_FAIL, mMessengeBox.ERROR, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            frmMain main = new frmMain();
-            main.FormClosed += (s, args) => this.Close();
-            main.Show();
-            this.Hide();
+            this.DialogResult = DialogResult.OK;
         }
 
         private void InitializeComponent()

@@ -8,6 +8,7 @@ using Norrodor.Utils;
 using Norrodor.DBMapping.Models;
 using Norrodor.DigitalSigned;
 using PrintGPLX.Config;
+using DialogConfig = PrintGPLX.Config.DialogConfig;
 namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
 {
     public partial class ucQuanLyNguoiKyGPLXDetail : UserControl
@@ -47,7 +48,8 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
                     }
                 }
 
-                (dgvNguoiKyDuyet.Rows[e.RowIndex].Cells[0]).Value = e.RowIndex + 1;
+                if (!Equals((dgvNguoiKyDuyet.Rows[e.RowIndex].Cells[0]).Value, e.RowIndex + 1)) // Mono repaints a cell set to an equal value, and formats it again
+                    (dgvNguoiKyDuyet.Rows[e.RowIndex].Cells[0]).Value = e.RowIndex + 1;
             }
             if (dgvNguoiKyDuyet.Columns[e.ColumnIndex].Name == "TrangThai")
             {

@@ -107,7 +107,8 @@ namespace PrintGPLX.UserControls.UserControlQuanTriHeThong
 
         private void dgvDanhSachChiTiet_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            dgvDanhSachChiTiet.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+            if (!Equals(dgvDanhSachChiTiet.Rows[e.RowIndex].Cells[0].Value, e.RowIndex + 1)) // Mono repaints a cell set to an equal value, and formats it again
+                dgvDanhSachChiTiet.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
         }
 
         private void nạpLạiDanhSáchToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1012,7 +1012,8 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             {
                 return;
             }
-            dgvThongTinChiTietLoIn.Rows[e.RowIndex].Cells[1].Value = e.RowIndex + 1;
+            if (!Equals(dgvThongTinChiTietLoIn.Rows[e.RowIndex].Cells[1].Value, e.RowIndex + 1)) // Mono repaints a cell set to an equal value, and formats it again
+                dgvThongTinChiTietLoIn.Rows[e.RowIndex].Cells[1].Value = e.RowIndex + 1;
         }
 
         private void đãInTrangBìaToolStripMenuItem_Click(object sender, EventArgs e)
