@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Norrodor.Utils;
 using Norrodor.DigitalSigned;
 using PrintGPLX.Config;
+using DialogConfig = PrintGPLX.Config.DialogConfig;
 using PrintGPLX.Utils;
 
 namespace PrintGPLX.Presenation

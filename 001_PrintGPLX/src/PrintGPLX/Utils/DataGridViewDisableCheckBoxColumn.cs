@@ -27,11 +27,14 @@ namespace PrintGPLX.Utils
             set { enabled = value; }
         }
 
+        /// <summary>
+        /// Đặt giá trị khi ô không bị khoá; "true"/"false" thành bool, kiểu mà check box của Mono nhận
+        /// </summary>
         public void setValue(object value)
         {
             if (enabled)
             {
-                this.Value = value;
+                this.Value = value is string ? bool.Parse((string)value) : value;
             }
         }
 

@@ -8,6 +8,7 @@ using Norrodor.DataAccess.ModelsExt;
 using Norrodor.Utils;
 using PrintGPLX.Utils;
 using PrintGPLX.Config;
+using DialogConfig = PrintGPLX.Config.DialogConfig;
 using Norrodor.DigitalSigned;
 using Norrodor.ReadJP2.LibJP2;
 using System.Drawing;
@@ -408,13 +409,13 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
             bool flag = (bool)dgvDanhSachChoPheDuyet[0, RowIndex].EditedFormattedValue;
             if (!flag)
             {
-                this.dgvDanhSachChoPheDuyet.Rows[RowIndex].Cells["chk"].Value = "true";
+                this.dgvDanhSachChoPheDuyet.Rows[RowIndex].Cells["chk"].Value = true;
                 numberOfChecked++;
                 updateButtonPheDuyetIn();
             }
             else
             {
-                this.dgvDanhSachChoPheDuyet.Rows[RowIndex].Cells["chk"].Value = "false";
+                this.dgvDanhSachChoPheDuyet.Rows[RowIndex].Cells["chk"].Value = false;
                 numberOfChecked--;
                 updateButtonPheDuyetIn();
             }
@@ -441,7 +442,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
             if (flag == e.KeyChar && dgvDanhSachChoPheDuyet.CurrentCell != null)
             {
                 int RowIndex = dgvDanhSachChoPheDuyet.CurrentCell.RowIndex;
-                this.dgvDanhSachChoPheDuyet.Rows[RowIndex].Cells["chk"].Value = "true";
+                this.dgvDanhSachChoPheDuyet.Rows[RowIndex].Cells["chk"].Value = true;
                 numberOfChecked++;
                 updateButtonPheDuyetIn();
             }

@@ -24,8 +24,8 @@ namespace PrintGPLX.Presenation
         {
             foreach (DataGridViewRow dr in danhSachKiemTra)
             {
-                dr.Cells[0].Value = "false";
-                this.dgvDanhSachKiemTraChatLuong.Rows.Add(dr.Cells["stt"].Value, 0, dr.Cells["MaDK"].Value,
+                dr.Cells[0].Value = false;
+                this.dgvDanhSachKiemTraChatLuong.Rows.Add(dr.Cells["stt"].Value, false, dr.Cells["MaDK"].Value,
                     dr.Cells["TenTTIn"].Value, dr.Cells["MaTT"].Value, dr.Cells["SoGPLXVN"].Value, dr.Cells["HoVaTen"].Value,
                     dr.Cells["TenQuocTichVN"].Value, dr.Cells["SoPhoi"].Value, dr.Cells["HangGPLXVN"].Value, dr.Cells["HangGPLXQT"].Value,
                     dr.Cells["CoQuanQLGPLX"].Value, dr.Cells["NoiCapGPLXVN"].Value, dr.Cells["DuongDanAnhChanDung"].Value,
@@ -45,11 +45,11 @@ namespace PrintGPLX.Presenation
                 Boolean trangthai = (Boolean)dgvDanhSachKiemTraChatLuong[e.ColumnIndex, e.RowIndex].EditedFormattedValue;
                 if (!trangthai)
                 {
-                    dgvDanhSachKiemTraChatLuong.Rows[e.RowIndex].Cells["chk"].Value = "true";
+                    dgvDanhSachKiemTraChatLuong.Rows[e.RowIndex].Cells["chk"].Value = true;
                 }
                 else
                 {
-                    dgvDanhSachKiemTraChatLuong.Rows[e.RowIndex].Cells["chk"].Value = "false";
+                    dgvDanhSachKiemTraChatLuong.Rows[e.RowIndex].Cells["chk"].Value = false;
                 }
                 dgvDanhSachKiemTraChatLuong.EndEdit();
             }
