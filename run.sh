@@ -3,7 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
-PACKAGES="mono-complete libgdiplus xvfb xauth postgresql"
+PACKAGES="mono-complete libgdiplus xvfb xauth postgresql cups printer-driver-cups-pdf fonts-liberation2"
 DB=gplx_quocte
 DB_CONN="Data Source=127.0.0.1,1433;Initial Catalog=$DB;User ID=gplx;Password=gplx"
 
@@ -16,6 +16,16 @@ setup() {
         apt-get update -qq
         DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $missing >/dev/null
     fi
+    # the font the PDF previews ask for (Environment.SpecialFolder.Fonts is ~/.fonts under Mono)
+    mkdir -p ~/.fonts
+    cp /usr/share/fonts/truetype/liberation2/LiberationSerif-Regular.ttf ~/.fonts/Times.TTF
+}
+
+# The printer stand-in: CUPS with a cups-pdf queue "PDF", which writes the printed pages to ~/PDF
+printer() {
+    lpstat -r >/dev/null 2>&1 || cupsd
+    for _ in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+    lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
 }
 
 pg() { runuser -u postgres -- "$@"; }
@@ -52,6 +62,7 @@ case "${1:-}" in
         setup
         database fresh
         bash stubs/token/make-token.sh
+        printer
         dotnet build 001_PrintGPLX/src/PrintGPLX/PrintGPLX.csproj
         xvfb-run -a dotnet test tests/PrintGPLX.Tests/PrintGPLX.Tests.csproj
         ;;
@@ -59,6 +70,7 @@ case "${1:-}" in
         setup
         database
         bash stubs/token/make-token.sh
+        printer
         dotnet build 001_PrintGPLX/src/PrintGPLX/PrintGPLX.csproj
         mono 001_PrintGPLX/src/PrintGPLX/bin/Debug/net48/PrintGPLX.exe
         ;;

@@ -5,7 +5,7 @@ namespace PrintGPLX.Config
 {
     class ConfigApp
     {
-        public static string PATH_TEMPLATE = Path.GetDirectoryName(Application.ExecutablePath) + @"\templates\";
+        public static string PATH_TEMPLATE = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "templates") + Path.DirectorySeparatorChar;
         public static string MA_VUNG_QUOCTE = "VN ";
         public static string cachet_char_id = "CACHET_CHAR";
         public static string PATH_VIEW_TRANG_CA_NHAN_ID = "PATH_VIEW_TRANG_CA_NHAN";

@@ -35,7 +35,7 @@ namespace Norrodor.PrinterDocument
         private static int DEFAULT_TEXTSIZE = 11;
         private static int DEFAULT_TEXTSIZE_TRANGCANHAN = 9;
         private static int DEFAULT_NUMBERSIZE = 13;
-        public static string PATH_TEMPLATE = Path.GetDirectoryName(Application.ExecutablePath) + "\\templates\\";
+        public static string PATH_TEMPLATE = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "templates") + Path.DirectorySeparatorChar;
         private static Brush DEFAULT_COLOR = Brushes.Black;
         private static Brush COLOR_RED = Brushes.Red;
         private static PaperSize PAPER_SIZE_A6 = new PaperSize("A6", 410, 580);
