@@ -67,6 +67,7 @@ case "${1:-}" in
         xvfb-run -a dotnet test tests/PrintGPLX.Tests/PrintGPLX.Tests.csproj
         ;;
     start)
+        PACKAGES="$PACKAGES xdg-utils mupdf"  # a viewer for the PDF previews
         setup
         database
         bash stubs/token/make-token.sh

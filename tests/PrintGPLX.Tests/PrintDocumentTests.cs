@@ -23,6 +23,11 @@ namespace PrintGPLX.Tests
         /// <summary>The templates beside the test assembly, where the program finds them beside its exe.</summary>
         static PrintDocumentTests()
         {
+            UseTestTemplates();
+        }
+
+        public static void UseTestTemplates()
+        {
             string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templates") + Path.DirectorySeparatorChar;
             ConfigApp.PATH_TEMPLATE = templates;
             PrintGplx.PATH_TEMPLATE = templates;

@@ -107,7 +107,7 @@ namespace PrintGPLX.ViewPDF
             // read config file storage path
             UnitOfWork unitOfWork = new UnitOfWork();
             string folder_name = unitOfWork.ConfigManagers.GetByKey(ConfigApp.PATH_VIEW_TRANG_CA_NHAN_ID).Value;
-            folder_name = folder_name + "\\" + DateTime.Now.ToString("yyyyMMdd") + "\\";
+            folder_name = Path.Combine(folder_name, DateTime.Now.ToString("yyyyMMdd")) + Path.DirectorySeparatorChar;
             if (!Directory.Exists(folder_name))
             {
                 Directory.CreateDirectory(folder_name);
@@ -153,7 +153,7 @@ namespace PrintGPLX.ViewPDF
             // read config file storage path draft
             UnitOfWork unitOfWork = new UnitOfWork();
             string folder_name = unitOfWork.ConfigManagers.GetByKey(ConfigApp.PATH_VIEW_TRANG_CA_NHAN_ID).Value;
-            folder_name = folder_name + "\\" + DateTime.Now.ToString("yyyyMMdd") + "\\";
+            folder_name = Path.Combine(folder_name, DateTime.Now.ToString("yyyyMMdd")) + Path.DirectorySeparatorChar;
             if (!Directory.Exists(folder_name))
             {
                 Directory.CreateDirectory(folder_name);
@@ -205,7 +205,7 @@ namespace PrintGPLX.ViewPDF
             // read config file storage path
             UnitOfWork unitOfWork = new UnitOfWork();
             string folder_name = unitOfWork.ConfigManagers.GetByKey(ConfigApp.PATH_VIEW_TRANG_CA_NHAN_ID).Value;
-            folder_name = folder_name + "\\" + DateTime.Now.ToString("yyyyMMdd") + "\\";
+            folder_name = Path.Combine(folder_name, DateTime.Now.ToString("yyyyMMdd")) + Path.DirectorySeparatorChar;
             if (!Directory.Exists(folder_name))
             {
                 Directory.CreateDirectory(folder_name);
