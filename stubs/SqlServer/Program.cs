@@ -29,7 +29,7 @@ static class Program
 }
 
 /// <summary>Values read from one column of a result, with the TDS type they go out as.</summary>
-record Column(string Name, Type Type, byte Scale);
+record Column(string Name, Type Type);
 
 sealed class Session
 {
@@ -383,14 +383,6 @@ sealed class Session
                 at += len;
                 return (v, type == 0x2A ? NpgsqlDbType.Timestamp : NpgsqlDbType.Date);
             }
-            case 0x24: // GUID
-            {
-                at++;
-                int len = m[at++];
-                object v = len == 0 ? null : new Guid(m.AsSpan(at, 16));
-                at += len;
-                return (v, NpgsqlDbType.Uuid);
-            }
             case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD: // (N)VARCHAR, (N)CHAR, VARBINARY, BINARY
             {
                 int max = BinaryPrimitives.ReadUInt16LittleEndian(m.AsSpan(at));
@@ -496,21 +488,14 @@ sealed class Session
     }
 
     static Type OutType(Type t) =>
-        t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(bool) || t == typeof(double) ||
-        t == typeof(float) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(Guid) || t == typeof(byte[])
-            ? t : typeof(string);
+        t == typeof(int) || t == typeof(long) || t == typeof(bool) || t == typeof(DateTime) ? t : typeof(string);
 
     void Result(NpgsqlDataReader r, List<object[]> rows)
     {
         var columns = new List<Column>();
         for (int i = 0; i < r.FieldCount; i++)
         {
-            var type = OutType(r.GetFieldType(i));
-            byte scale = 0;
-            if (type == typeof(decimal))
-                foreach (var row in rows)
-                    if (row[i] is decimal d) scale = Math.Max(scale, d.Scale);
-            columns.Add(new Column(r.GetName(i), type, scale));
+            columns.Add(new Column(r.GetName(i), OutType(r.GetFieldType(i))));
         }
         B(TokColMetaData);
         U16(columns.Count);
@@ -520,14 +505,8 @@ sealed class Session
             var t = c.Type;
             if (t == typeof(int)) { B(0x26); B(4); }
             else if (t == typeof(long)) { B(0x26); B(8); }
-            else if (t == typeof(short)) { B(0x26); B(2); }
             else if (t == typeof(bool)) { B(0x68); B(1); }
-            else if (t == typeof(double)) { B(0x6D); B(8); }
-            else if (t == typeof(float)) { B(0x6D); B(4); }
-            else if (t == typeof(decimal)) { B(0x6A); B(17); B(38); B(c.Scale); }
             else if (t == typeof(DateTime)) { B(0x2A); B(7); }
-            else if (t == typeof(Guid)) { B(0x24); B(16); }
-            else if (t == typeof(byte[])) { B(0xA5); U16(0xFFFF); }
             else { B(0xE7); U16(0xFFFF); Bytes(Collation); }
             BVarchar(c.Name);
         }
@@ -542,10 +521,10 @@ sealed class Session
     {
         var t = c.Type;
         bool isNull = v == null || v is DBNull;
-        if (t == typeof(byte[]) || t == typeof(string))
+        if (t == typeof(string))
         {
             if (isNull) { U64(ulong.MaxValue); return; }
-            byte[] data = v is byte[] b ? b : Encoding.Unicode.GetBytes(v is DateTime dt ? dt.ToString("yyyy-MM-dd HH:mm:ss") : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture));
+            byte[] data = Encoding.Unicode.GetBytes(Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture));
             U64((ulong)data.Length);
             if (data.Length > 0) { U32((uint)data.Length); Bytes(data); }
             U32(0);
@@ -554,18 +533,7 @@ sealed class Session
         if (isNull) { B(0); return; }
         if (t == typeof(int)) { B(4); U32((uint)(int)v); }
         else if (t == typeof(long)) { B(8); U64((ulong)(long)v); }
-        else if (t == typeof(short)) { B(2); U16((ushort)(short)v); }
         else if (t == typeof(bool)) { B(1); B((byte)((bool)v ? 1 : 0)); }
-        else if (t == typeof(double)) { B(8); U64((ulong)BitConverter.DoubleToInt64Bits((double)v)); }
-        else if (t == typeof(float)) { B(4); U32((uint)BitConverter.SingleToInt32Bits((float)v)); }
-        else if (t == typeof(decimal))
-        {
-            decimal d = Math.Round((decimal)v, c.Scale);
-            var mag = new System.Numerics.BigInteger(Math.Abs(d) * (decimal)Math.Pow(10, c.Scale));
-            var bytes = new byte[16];
-            mag.TryWriteBytes(bytes, out _, isUnsigned: true);
-            B(17); B((byte)(d < 0 ? 0 : 1)); Bytes(bytes);
-        }
         else if (t == typeof(DateTime))
         {
             var dt = (DateTime)v;
@@ -575,6 +543,5 @@ sealed class Session
             for (int k = 0; k < 5; k++) B((byte)(time >> (8 * k)));
             B((byte)days); B((byte)(days >> 8)); B((byte)(days >> 16));
         }
-        else if (t == typeof(Guid)) { B(16); Bytes(((Guid)v).ToByteArray()); }
     }
 }

@@ -22,11 +22,8 @@ static class Translator
 
     static readonly Dictionary<string, string> Types = new(StringComparer.OrdinalIgnoreCase)
     {
-        ["bit"] = "boolean", ["datetime"] = "timestamp", ["datetime2"] = "timestamp", ["smalldatetime"] = "timestamp",
-        ["varchar"] = "citext", ["nvarchar"] = "citext", ["char"] = "citext", ["nchar"] = "citext", ["text"] = "citext",
-        ["ntext"] = "citext", ["tinyint"] = "smallint",
-        ["varbinary"] = "bytea", ["image"] = "bytea", ["uniqueidentifier"] = "uuid", ["float"] = "float8",
-        ["money"] = "numeric(19,4)"
+        ["bit"] = "boolean", ["datetime"] = "timestamp", ["datetime2"] = "timestamp",
+        ["varchar"] = "citext", ["nvarchar"] = "citext", ["char"] = "citext", ["nchar"] = "citext"
     };
 
     static readonly Regex ScopeIdentity = new(
@@ -240,7 +237,7 @@ static class Translator
             {
                 // strings are citext, as SQL Server compares them without case; their length goes
                 o.Add(new Tok(Kind.Word, type));
-                if ((type == "bytea" || type == "citext") && Is(next, "(")) i = Close(t, n);
+                if (type == "citext" && Is(next, "(")) i = Close(t, n);
                 continue;
             }
             // a name is a function call when a parenthesis follows, but for a table after INTO, TABLE or REFERENCES
@@ -280,9 +277,7 @@ static class Translator
             case "lower":
             case "upper": sql = "CAST(" + f + "(" + Arg(Args(t, open, close)[0]) + ") AS citext)"; break;
             case "len": sql = "length(" + Arg(Args(t, open, close)[0]) + ")"; break;
-            case "isnull": sql = "COALESCE(" + string.Join(", ", Args(t, open, close).Select(Arg)) + ")"; break;
-            case "getdate":
-            case "sysdatetime": sql = "LOCALTIMESTAMP"; break;
+            case "getdate": sql = "LOCALTIMESTAMP"; break;
             case "count": sql = "CAST(COUNT(" + Arg(t.GetRange(open + 1, close - open - 1)) + ") AS int)"; break;
             case "charindex":
                 args = Args(t, open, close);

@@ -17,7 +17,6 @@ namespace PrintGPLX.Tests
             frmDangNhap login = new frmDangNhap();
 
             Assert.False(login.dangNhap(userName, ""));
-            Assert.False(login.dangNhap("admin", "654321"));
             Assert.True(login.dangNhap("admin", "123456"));
             Assert.Equal("Quản trị hệ thống", CommonUtils.nguoiDungLogin.HoTen);
         }

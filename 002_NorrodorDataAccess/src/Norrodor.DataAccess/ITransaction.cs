@@ -1,10 +1,6 @@
-using System;
-
 namespace Norrodor.DataAccess
 {
-    public interface ITransaction : IDisposable
+    public interface ITransaction
     {
-        void Commit();
-        void Rollback();
     }
 }

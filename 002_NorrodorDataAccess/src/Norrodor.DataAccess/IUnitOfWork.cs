@@ -2,6 +2,5 @@ namespace Norrodor.DataAccess
 {
     public interface IUnitOfWork
     {
-        void Save();
     }
 }
