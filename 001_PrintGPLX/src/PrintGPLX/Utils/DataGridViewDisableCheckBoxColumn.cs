@@ -45,26 +45,6 @@ namespace PrintGPLX.Utils
             return cell;
         }
 
-        protected override void OnMouseDown(DataGridViewCellMouseEventArgs e)
-        {
-            if (enabled) base.OnMouseDown(e);
-        }
-
-        protected override void OnMouseUp(DataGridViewCellMouseEventArgs e)
-        {
-            if (enabled) base.OnMouseUp(e);
-        }
-
-        protected override void OnContentClick(DataGridViewCellEventArgs e)
-        {
-            if (enabled) base.OnContentClick(e);
-        }
-
-        protected override void OnKeyUp(KeyEventArgs e, int rowIndex)
-        {
-            if (enabled) base.OnKeyUp(e, rowIndex);
-        }
-
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex,
             DataGridViewElementStates elementState, object value, object formattedValue, string errorText,
             DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
