@@ -23,8 +23,8 @@ setup() {
 
 # The printer stand-in: CUPS with a cups-pdf queue "PDF", which writes the printed pages to ~/PDF
 printer() {
-    lpstat -r >/dev/null 2>&1 || cupsd
-    for _ in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+    pgrep -x cupsd >/dev/null || cupsd  # (lpstat -r answers 0 even when the scheduler is not running)
+    for _ in $(seq 20); do lpstat -r 2>/dev/null | grep -q "scheduler is running" && break; sleep 0.5; done
     lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
 }
 
