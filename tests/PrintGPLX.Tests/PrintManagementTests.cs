@@ -10,7 +10,9 @@ using Norrodor.PrinterLibrary;
 using PrintGPLX.Config;
 using PrintGPLX.Entities;
 using PrintGPLX.Presenation;
+using PrintGPLX.UserControls.UserControlQuanLyInGPLX;
 using PrintGPLX.Utils;
+using UglyToad.PdfPig;
 using Xunit;
 
 namespace PrintGPLX.Tests
@@ -70,14 +72,54 @@ namespace PrintGPLX.Tests
             uow.NguoiLXGPLXQTs.Update(nguoiLX);
             CommonUtils.nguoiDungLogin = new NguoiDung { UserName = "admin", HoTen = "Quản trị hệ thống" };
             PrintDocumentTests.UseTestTemplates();
-            List<DataGridViewRow> rows = Rows(lot, "02");
+            ucQuanLyInGPLXQTDetail screen = new ucQuanLyInGPLXQTDetail { BindingContext = new BindingContext() };
+            Call(screen, "ucQuanLyInGPLXQTDetail_Load", screen, EventArgs.Empty);
+            DataGridView lots = (DataGridView)screen.Controls.Find("dgvDanhSachLoChoIn", true).Single();
+            lots.ClearSelection();
+            lots.Rows.Cast<DataGridViewRow>().Single(r => lot.Equals(r.Cells["MaLo"].Value)).Selected = true;
+            Call(screen, "updateListRowGrid");
+            List<DataGridViewRow> rows = ((DataGridView)screen.Controls.Find("dgvThongTinChiTietLoIn", true).Single()).Rows.Cast<DataGridViewRow>().ToList();
+            string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            Directory.CreateDirectory(pdf);
+            List<string> before = Directory.GetFiles(pdf).ToList();
 
-            new frmPreViewInGPLXQuocTe(rows, new NorrodorPrinter("PDF"), null).inHoSo(rows[0], new ReadConfig());
+            screen.changeCheckBoxList(rows, false);
+            frmPreViewInGPLXQuocTe preview = new frmPreViewInGPLXQuocTe(rows, new NorrodorPrinter("PDF"), screen);
+            preview.inHoSo(rows[0], new ReadConfig());
+            preview.Show();
+            preview.Close();
 
             NguoiLX_GPLXQT printed = new UnitOfWork().NguoiLXGPLXQTs.GetByKey(nguoiLX.MaDK);
             Assert.Equal("04", printed.MaTT);
             Assert.Equal("Quản trị hệ thống", printed.NguoiIn);
             Assert.Equal(DateTime.Today, printed.NgayIn.Value.Date);
+            Assert.Equal("04", rows[0].Cells["MaTT"].Value);
+            Assert.Equal("Đã in GPLX", rows[0].Cells["TenTTIn"].Value);
+            string pages = PrintedPages(pdf, before, 2);
+            Assert.Contains("Lê Văn Ký", pages);
+            Assert.Contains("Trãi", pages);
+        }
+
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        /// <summary>The words on the pages the PDF queue wrote since (what is drawn off the page is not written).</summary>
+        static string PrintedPages(string pdf, List<string> before, int count)
+        {
+            Func<string[]> written = () => Directory.GetFiles(pdf).Except(before).Where(f => File.ReadAllText(f).TrimEnd().EndsWith("%%EOF")).ToArray();
+            for (int i = 0; i < 60 && written().Length < count; i++)
+            {
+                System.Threading.Thread.Sleep(500);
+            }
+            return string.Join(" ", written().Select(file =>
+            {
+                using (PdfDocument document = PdfDocument.Open(file))
+                {
+                    return string.Join(" ", document.GetPage(1).GetWords().Select(w => w.Text));
+                }
+            }));
         }
 
         [Fact]

@@ -31,10 +31,15 @@ namespace Norrodor.PrinterDocument
         private PointF ChucVuNguoiKyPostion;
         private PointF AnhConDauPostion;
         private PointF TenNguoiKyPostion;
+        // Mono (libgdiplus) in chữ theo point với cỡ chữ lớn gấp 96/72, còn ảnh và khung theo 1/100 inch (như Windows):
+        // chữ được vẽ tại 0.72 × toạ độ, cỡ 0.75 × cỡ chữ
+        private static bool MONO = Environment.OSVersion.Platform == PlatformID.Unix;
+        private static float TEXT_SCALE = MONO ? 0.72f : 1f;
+        private static float FONT_SCALE = MONO ? 0.75f : 1f;
         private static string DEFAULT_FONT = "Times";
-        private static int DEFAULT_TEXTSIZE = 11;
-        private static int DEFAULT_TEXTSIZE_TRANGCANHAN = 9;
-        private static int DEFAULT_NUMBERSIZE = 13;
+        private static float DEFAULT_TEXTSIZE = 11 * FONT_SCALE;
+        private static float DEFAULT_TEXTSIZE_TRANGCANHAN = 9 * FONT_SCALE;
+        private static float DEFAULT_NUMBERSIZE = 13 * FONT_SCALE;
         public static string PATH_TEMPLATE = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "templates") + Path.DirectorySeparatorChar;
         private static Brush DEFAULT_COLOR = Brushes.Black;
         private static Brush COLOR_RED = Brushes.Red;
@@ -189,6 +194,11 @@ namespace Norrodor.PrinterDocument
             deltaConDauX = deltaConDauX + tmpDeltaConDauX;
             deltaConDauY = deltaConDauY + tmpDeltaConDauY;
         }
+        private static PointF textPoint(PointF point)
+        {
+            return new PointF(point.X * TEXT_SCALE, point.Y * TEXT_SCALE);
+        }
+
         public void InTrangBia(string tenmayin)
         {
             PrintDocument printDocument1 = new PrintDocument();
@@ -202,12 +212,12 @@ namespace Norrodor.PrinterDocument
 
         private void TaoTrangBia(object sender, PrintPageEventArgs e)
         {
-            e.Graphics.DrawString(SoGplxQT, new Font(DEFAULT_FONT, DEFAULT_NUMBERSIZE, FontStyle.Bold), COLOR_RED, SoGplxQTPostion);
-            e.Graphics.DrawString(GiaTriDen, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, GiaTriDenPostion);
-            e.Graphics.DrawString(CoQuanCap, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, CoQuanCapPostion);
-            e.Graphics.DrawString(NoiCap, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, NoiCapPostion);
-            e.Graphics.DrawString(NgayCap, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, NgayCapPostion);
-            e.Graphics.DrawString(SoGplxVN, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, SoGplxVNPostion);
+            e.Graphics.DrawString(SoGplxQT, new Font(DEFAULT_FONT, DEFAULT_NUMBERSIZE, FontStyle.Bold), COLOR_RED, textPoint(SoGplxQTPostion));
+            e.Graphics.DrawString(GiaTriDen, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, textPoint(GiaTriDenPostion));
+            e.Graphics.DrawString(CoQuanCap, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, textPoint(CoQuanCapPostion));
+            e.Graphics.DrawString(NoiCap, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, textPoint(NoiCapPostion));
+            e.Graphics.DrawString(NgayCap, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, textPoint(NgayCapPostion));
+            e.Graphics.DrawString(SoGplxVN, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, textPoint(SoGplxVNPostion));
             if (AnhConDau.Width >= 195 && AnhConDau.Width <= 200 && AnhConDau.Height >= 86 && AnhConDau.Height <= 90)
             {
                 e.Graphics.DrawImage(AnhConDau, AnhConDauPostion);
@@ -217,9 +227,9 @@ namespace Norrodor.PrinterDocument
                 Image resizedImage = AnhConDau.Scale(180, 135);
                 e.Graphics.DrawImage(resizedImage, AnhConDauPostion);
             }
-            e.Graphics.DrawString(KyThay, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, KyThayPostion);
-            e.Graphics.DrawString(ChucVuNguoiKy, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, ChucVuNguoiKyPostion);
-            e.Graphics.DrawString(TenNguoiKy, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, TenNguoiKyPostion);
+            e.Graphics.DrawString(KyThay, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, textPoint(KyThayPostion));
+            e.Graphics.DrawString(ChucVuNguoiKy, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, textPoint(ChucVuNguoiKyPostion));
+            e.Graphics.DrawString(TenNguoiKy, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, textPoint(TenNguoiKyPostion));
         }
 
         public void InTrangCaNhan(string tenmayin)
@@ -235,16 +245,17 @@ namespace Norrodor.PrinterDocument
 
         private void TaoTrangCaNhan(object sender, PrintPageEventArgs e)
         {
-            e.Graphics.DrawString(Ten, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE_TRANGCANHAN), DEFAULT_COLOR, TenPostion);
-            e.Graphics.DrawString(NoiSinh, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE_TRANGCANHAN), DEFAULT_COLOR, NoiSinhPostion);
-            e.Graphics.DrawString(NgaySinh, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE_TRANGCANHAN), DEFAULT_COLOR, NgaySinhPostion);
+            e.Graphics.DrawString(Ten, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE_TRANGCANHAN), DEFAULT_COLOR, textPoint(TenPostion));
+            e.Graphics.DrawString(NoiSinh, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE_TRANGCANHAN), DEFAULT_COLOR, textPoint(NoiSinhPostion));
+            e.Graphics.DrawString(NgaySinh, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE_TRANGCANHAN), DEFAULT_COLOR, textPoint(NgaySinhPostion));
             string strNoiCuTruCanIn = getNoiCuTruCanIn(NoiCuTruChiTiet, NoiCuTru);
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
             Font stringFont = new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE_TRANGCANHAN, FontStyle.Regular, GraphicsUnit.Point);
+            if (MONO) sf.FormatFlags = StringFormatFlags.NoClip;
 
-            e.Graphics.DrawString(strNoiCuTruCanIn, stringFont, System.Drawing.Brushes.Black, NoiCuTruRectangle, sf);
+            e.Graphics.DrawString(strNoiCuTruCanIn, stringFont, System.Drawing.Brushes.Black, new RectangleF(textPoint(NoiCuTruRectangle.Location), new SizeF(NoiCuTruRectangle.Width * TEXT_SCALE, NoiCuTruRectangle.Height * TEXT_SCALE)), sf);
             e.Graphics.DrawRectangle(System.Drawing.Pens.Transparent, NoiCuTruRectangle);
 
 

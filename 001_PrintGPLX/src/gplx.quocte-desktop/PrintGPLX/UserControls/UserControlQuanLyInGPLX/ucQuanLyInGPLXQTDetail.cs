@@ -782,6 +782,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
         /// <param name="enable"></param>
         public void changeCheckBoxList(List<DataGridViewRow> list, bool enable)
         {
+            unitOfWork = new UnitOfWork();
             List<String> lstMaDK = new List<String>();
             foreach (DataGridViewRow row in list)
             {
