@@ -6,6 +6,7 @@ cd "$(dirname "$0")"
 PACKAGES="mono-complete libgdiplus xvfb xauth postgresql cups printer-driver-cups-pdf fonts-liberation2"
 DB=gplx_quocte
 DB_CONN="Data Source=127.0.0.1,1433;Initial Catalog=$DB;User ID=gplx;Password=gplx"
+STANDIN_PID=stubs/SqlServer/bin/run/SqlServer.pid  # the process id of the running SQL Server stand-in
 
 setup() {
     local missing=""
@@ -37,7 +38,7 @@ database() {
     pg psql -tAc "SELECT 1 FROM pg_roles WHERE rolname = 'gplx'" | grep -q 1 ||
         pg psql -qc "CREATE ROLE gplx LOGIN PASSWORD 'gplx'"
     if [ "${1:-}" = fresh ]; then
-        pkill -f stubs/SqlServer/bin/run/SqlServer.dll && sleep 1 || true
+        [ -f "$STANDIN_PID" ] && kill "$(cat "$STANDIN_PID")" 2>/dev/null && sleep 1 || true
         pg dropdb --if-exists "$DB"
     fi
     local load=""
@@ -49,6 +50,7 @@ database() {
     if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
         dotnet build -v q -o stubs/SqlServer/bin/run stubs/SqlServer/SqlServer.csproj >/dev/null
         nohup dotnet stubs/SqlServer/bin/run/SqlServer.dll >/tmp/sqlserver-standin.log 2>&1 &
+        echo $! > "$STANDIN_PID"
         for _ in $(seq 60); do (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 1; done
     fi
     if [ -n "$load" ]; then
