@@ -54,6 +54,7 @@ namespace PrintGPLX.Presenation
             {
                 pbConDau.Image = EntityUtils.Base64ToImage(conDau);
             }
+            cboToken.SelectedIndex = -1;
             foreach (X509Certificate2 token in cboToken.Items)
             {
                 if (token.Subject == chuKy.TokenName)
@@ -87,12 +88,20 @@ namespace PrintGPLX.Presenation
 
         private void btnChonConDau_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = "Ảnh (*.png;*.jpg;*.bmp)|*.png;*.jpg;*.jpeg;*.bmp|Tất cả|*.*";
-            if (dialog.ShowDialog() == DialogResult.OK)
+            try
             {
-                conDau = Convert.ToBase64String(File.ReadAllBytes(dialog.FileName));
-                pbConDau.Image = EntityUtils.Base64ToImage(conDau);
+                OpenFileDialog dialog = new OpenFileDialog();
+                dialog.Filter = "Ảnh (*.png;*.jpg;*.bmp)|*.png;*.jpg;*.jpeg;*.bmp|Tất cả|*.*";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    string anhConDau = Convert.ToBase64String(File.ReadAllBytes(dialog.FileName));
+                    pbConDau.Image = EntityUtils.Base64ToImage(anhConDau);
+                    conDau = anhConDau;
+                }
+            }
+            catch (Exception ex)
+            {
+                Config.DialogConfig.myDialogs.DialogException(ex);
             }
         }
 
