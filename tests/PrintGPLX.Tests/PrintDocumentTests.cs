@@ -33,7 +33,7 @@ namespace PrintGPLX.Tests
             PrintGplx.PATH_TEMPLATE = templates;
         }
 
-        static object Call(object target, string method, params object[] args)
+        internal static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null)
                 .Invoke(target, args);

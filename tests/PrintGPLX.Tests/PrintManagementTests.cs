@@ -73,11 +73,11 @@ namespace PrintGPLX.Tests
             CommonUtils.nguoiDungLogin = new NguoiDung { UserName = "admin", HoTen = "Quản trị hệ thống" };
             PrintDocumentTests.UseTestTemplates();
             ucQuanLyInGPLXQTDetail screen = new ucQuanLyInGPLXQTDetail { BindingContext = new BindingContext() };
-            Call(screen, "ucQuanLyInGPLXQTDetail_Load", screen, EventArgs.Empty);
+            PrintDocumentTests.Call(screen, "ucQuanLyInGPLXQTDetail_Load", screen, EventArgs.Empty);
             DataGridView lots = (DataGridView)screen.Controls.Find("dgvDanhSachLoChoIn", true).Single();
             lots.ClearSelection();
             lots.Rows.Cast<DataGridViewRow>().Single(r => lot.Equals(r.Cells["MaLo"].Value)).Selected = true;
-            Call(screen, "updateListRowGrid");
+            PrintDocumentTests.Call(screen, "updateListRowGrid");
             List<DataGridViewRow> rows = ((DataGridView)screen.Controls.Find("dgvThongTinChiTietLoIn", true).Single()).Rows.Cast<DataGridViewRow>().ToList();
             string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             Directory.CreateDirectory(pdf);
@@ -98,11 +98,6 @@ namespace PrintGPLX.Tests
             string pages = PrintedPages(pdf, before, 2);
             Assert.Contains("Lê Văn Ký", pages);
             Assert.Contains("Trãi", pages);
-        }
-
-        static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
         /// <summary>The words on the pages the PDF queue wrote since (what is drawn off the page is not written).</summary>
