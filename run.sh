@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 PACKAGES="mono-complete libgdiplus xvfb xauth postgresql cups printer-driver-cups-pdf fonts-liberation2"
 DB=gplx_quocte
 DB_CONN="Data Source=127.0.0.1,1433;Initial Catalog=$DB;User ID=gplx;Password=gplx"
-STANDIN_PID=stubs/SqlServer/bin/run/SqlServer.pid  # the process id of the running SQL Server stand-in
+STANDIN_PID=/tmp/sqlserver-standin.pid  # the process id of the running SQL Server stand-in, one for the machine as its log
 
 setup() {
     local missing=""
