@@ -63,6 +63,7 @@ namespace Norrodor.DigitalSigned
             X509Store x509Store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             x509Store.Open(OpenFlags.OpenExistingOnly);
             X509Certificate2Collection Certificates = x509Store.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, (object)tokenName, true);
+            x509Store.Close();
             return Certificates.Count > 0;
         }
         /**
@@ -77,6 +78,7 @@ namespace Norrodor.DigitalSigned
             x509Store.Open(OpenFlags.OpenExistingOnly);
             RSACryptoServiceProvider cryptoServiceProvider = (RSACryptoServiceProvider)null;
             X509Certificate2Collection Certificates = x509Store.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, (object)tokenName, true);
+            x509Store.Close();
             if (!(Certificates.Count > 0))
             {
                 throw new CryptographicException("Không tìm thấy USB Token");
