@@ -15,6 +15,8 @@ namespace PrintGPLX.Tests
             string lot = TestData.Lot(uow, false).MaLo;
             NguoiLX_GPLXQT an = TestData.Driver(uow, lot, "00");
             NguoiLX_GPLXQT binh = TestData.Driver(uow, lot, "11", "Trần Thị Bình", "F");
+            binh.TrangThai = null;
+            uow.NguoiLXGPLXQTs.Update(binh);
             TestData.Driver(uow, lot, "01");
             TestData.Driver(uow, TestData.Lot(uow, false).MaLo, "00");
 
@@ -22,6 +24,8 @@ namespace PrintGPLX.Tests
             Assert.Equal(new[] { an.MaDK, binh.MaDK }, waiting.Select(p => p.MaDK));
             Assert.Equal(new[] { "Nam", "Nữ" }, waiting.Select(p => p.GioiTinh));
             Assert.Equal(new[] { "Chờ ký duyệt", "Hết hạn" }, waiting.Select(p => p.TenTTIn));
+            Assert.Equal(new[] { 0, 0 }, waiting.Select(p => p.TrangThai));
+            Assert.Equal(3, new UnitOfWork().NguoiLXGPLXQTs.danhSachNguoiLX_TrangThai(lot).Count());
 
             var byName = new UnitOfWork().NguoiLXGPLXQTs.danhSachTimKiem(lot.ToLower(), "", "", "trần thị", "", new[] { "00", "11" }).ToList();
             Assert.Equal(binh.MaDK, Assert.Single(byName).MaDK);
@@ -32,6 +36,13 @@ namespace PrintGPLX.Tests
             Assert.Equal(an.MaDK, Assert.Single(new UnitOfWork().NguoiLXGPLXQTs.danhSachNguoiLXGPLX(search)).MaDK);
             search.NgaySinh = an.NgaySinh.Value.AddDays(1);
             Assert.Empty(new UnitOfWork().NguoiLXGPLXQTs.danhSachNguoiLXGPLX(search));
+
+            DateTime ngayCap = an.NgayCapGPLXVN.Value;
+            Assert.Equal(an.MaDK, Assert.Single(new UnitOfWork().NguoiLXGPLXQTs.danhSachTraCuuGPLX(null, DateTime.MinValue, an.SoCMT, null, DateTime.MinValue, DateTime.MinValue, null)).MaDK);
+            Assert.Equal(an.MaDK, Assert.Single(new UnitOfWork().NguoiLXGPLXQTs.danhSachTraCuuGPLX(null, an.NgaySinh.Value, an.SoCMT, null, ngayCap, ngayCap, null)).MaDK);
+            Assert.Empty(new UnitOfWork().NguoiLXGPLXQTs.danhSachTraCuuGPLX(null, an.NgaySinh.Value.AddDays(1), an.SoCMT, null, DateTime.MinValue, DateTime.MinValue, null));
+            Assert.Empty(new UnitOfWork().NguoiLXGPLXQTs.danhSachTraCuuGPLX(null, DateTime.MinValue, an.SoCMT, null, ngayCap.AddDays(1), DateTime.MinValue, null));
+            Assert.Empty(new UnitOfWork().NguoiLXGPLXQTs.danhSachTraCuuGPLX(null, DateTime.MinValue, an.SoCMT, null, DateTime.MinValue, ngayCap.AddDays(-1), null));
         }
 
         [Fact]

@@ -56,7 +56,7 @@ namespace Norrodor.DataAccess.Repository
                          NgayKy = o.NgayKy,
                          NgayHHGPLXQT = o.NgayHHGPLXQT,
                          HoTenNguoiDangNhap = o.HoTenNguoiDangNhap,
-                         TrangThai = (int)o.TrangThai.Value
+                         TrangThai = o.TrangThai ?? 0
                      };
             return rs;
         }

@@ -22,17 +22,14 @@ namespace Norrodor.DataAccess.Repository
         {
             if (dmHangGPLXActions == null)
                 return;
-            var exist = GetByKey(dmHangGPLXActions.MaHangQT);
+            var exist = DbSet.Find(dmHangGPLXActions.MaHangQT);
             if (exist == null)
-                foreach (DM_HangGPLX item in exist)
-                {
-                    this.Add(item);
-                }
+                this.Add(dmHangGPLXActions);
             else
-                foreach (DM_HangGPLX item in exist)
-                {
-                    this.Update(item);
-                }
+            {
+                exist.TenHangQT = dmHangGPLXActions.TenHangQT;
+                this.Update(exist);
+            }
             this.Save();
         }
 

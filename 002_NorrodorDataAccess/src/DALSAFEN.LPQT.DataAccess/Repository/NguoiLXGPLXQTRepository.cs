@@ -70,7 +70,7 @@ namespace Norrodor.DataAccess.Repository
                     NgayKy = o.NgayKy,
                     NgayHHGPLXQT = o.NgayHHGPLXQT,
                     HoTenNguoiDangNhap = o.HoTenNguoiDangNhap,
-                    TrangThai = o.TrangThai.Value
+                    TrangThai = o.TrangThai ?? 0
                 });
             return result;
         }

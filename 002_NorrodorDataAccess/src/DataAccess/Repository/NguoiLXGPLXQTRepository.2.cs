@@ -15,10 +15,10 @@ namespace Norrodor.DataAccess.Repository
             var dsGplx = from p in DbSet
                          where
                              (String.IsNullOrEmpty(hoten) || (p.HoVaTen.ToLower().Contains(hoten.ToLower()))) &&
-                             (DateTime.MinValue.CompareTo(ngaySinh) < 0 || p.NgaySinh.Value.CompareTo(ngaySinh) == 0) &&
+                             (DateTime.MinValue.CompareTo(ngaySinh) == 0 || p.NgaySinh.Value.CompareTo(ngaySinh) == 0) &&
                              (String.IsNullOrEmpty(soCMT) || (p.SoCMT.ToLower().Contains(soCMT.ToLower()))) &&
-                             (DateTime.MinValue.CompareTo(ngayCapTu) < 0 || p.NgayCapGPLXVN.Value.CompareTo(ngayCapTu) == 1 || p.NgayCapGPLXVN.Value.CompareTo(ngayCapTu) == 0) &&
-                             (DateTime.MinValue.CompareTo(ngayCapDen) < 0 || p.NgayCapGPLXVN.Value.CompareTo(ngayCapDen) == -1 || p.NgayCapGPLXVN.Value.CompareTo(ngayCapDen) == 0) &&
+                             (DateTime.MinValue.CompareTo(ngayCapTu) == 0 || p.NgayCapGPLXVN.Value.CompareTo(ngayCapTu) == 1 || p.NgayCapGPLXVN.Value.CompareTo(ngayCapTu) == 0) &&
+                             (DateTime.MinValue.CompareTo(ngayCapDen) == 0 || p.NgayCapGPLXVN.Value.CompareTo(ngayCapDen) == -1 || p.NgayCapGPLXVN.Value.CompareTo(ngayCapDen) == 0) &&
                              (String.IsNullOrEmpty(donViCap) || (p.CoQuanQLGPLX.ToLower().Contains(donViCap.ToLower())))
                          select p;
             return dsGplx;

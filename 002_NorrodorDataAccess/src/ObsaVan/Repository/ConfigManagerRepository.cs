@@ -37,7 +37,7 @@ namespace Norrodor.DataAccess.Repository
                 entity.isActive = configManagerActions.isActive;
                 entity.Description = configManagerActions.Description;
                 entity.UpdateDate = configManagerActions.UpdateDate;
-                entity.UserCreate = configManagerActions.UserUpdate;
+                entity.UserUpdate = configManagerActions.UserUpdate;
                 Update(entity);
             }
             Save();

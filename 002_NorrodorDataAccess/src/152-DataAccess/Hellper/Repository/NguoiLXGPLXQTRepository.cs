@@ -58,7 +58,7 @@ namespace Norrodor.DataAccess.Repository
                                                                NgayKy = p.NgayKy,
                                                                NgayHHGPLXQT = p.NgayHHGPLXQT,
                                                                HoTenNguoiDangNhap = p.HoTenNguoiDangNhap,
-                                                               TrangThai = p.TrangThai.Value
+                                                               TrangThai = p.TrangThai ?? 0
                                                            };
             return query;
         }

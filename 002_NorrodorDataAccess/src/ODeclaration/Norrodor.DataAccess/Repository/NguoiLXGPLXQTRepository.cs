@@ -67,7 +67,7 @@ namespace Norrodor.DataAccess.Repository
                 NgayKy = o.NgayKy,
                 NgayHHGPLXQT = o.NgayHHGPLXQT,
                 HoTenNguoiDangNhap = o.HoTenNguoiDangNhap,
-                TrangThai = o.TrangThai.Value
+                TrangThai = o.TrangThai ?? 0
             });
             return query;
         }
