@@ -92,6 +92,8 @@ namespace PrintGPLX.Tests
 
             Assert.Equal(new[] { "Số 12 ngõ 34 đường Nguyễn", "Trãi, phường Thượng Đình", "Phường Thượng Đình, Quận Thanh Xuân", "Hà Nội" },
                 lines.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
+            Assert.Equal("Phường Thượng Đình, Quận Thanh Xuân" + Environment.NewLine + "Hà Nội", typeof(PrintGplx).GetMethod("getNoiCuTruCanIn", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(page, new object[] { null, "Phường Thượng Đình, Quận Thanh Xuân, Hà Nội" }));
         }
 
         [Fact]

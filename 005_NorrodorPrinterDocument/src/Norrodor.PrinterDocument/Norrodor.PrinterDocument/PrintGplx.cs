@@ -226,6 +226,7 @@ namespace Norrodor.PrinterDocument
             {
                 Image resizedImage = AnhConDau.Scale(180, 135);
                 e.Graphics.DrawImage(resizedImage, AnhConDauPostion);
+                resizedImage.Dispose();
             }
             e.Graphics.DrawString(KyThay, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, textPoint(KyThayPostion));
             e.Graphics.DrawString(ChucVuNguoiKy, new Font(DEFAULT_FONT, DEFAULT_TEXTSIZE), DEFAULT_COLOR, textPoint(ChucVuNguoiKyPostion));
@@ -262,10 +263,14 @@ namespace Norrodor.PrinterDocument
             Image imgDuongDanAnhChanDung = LibRead.GetBitMap(DuongDanAnhChanDung);
             Image resizedImage = imgDuongDanAnhChanDung.Scale(120, 150);
             e.Graphics.DrawImage(resizedImage, DuongDanAnhChanDungPostion);
+            imgDuongDanAnhChanDung.Dispose();
+            resizedImage.Dispose();
 
             Image imgDuongDanAnhChuKy = LibRead.GetBitMap(DuongDanAnhChuKy);
             Image resizedImageChuKy = imgDuongDanAnhChuKy.Scale(120, 36);
             e.Graphics.DrawImage(resizedImageChuKy, DuongDanAnhChuKyPostion);
+            imgDuongDanAnhChuKy.Dispose();
+            resizedImageChuKy.Dispose();
 
             Image d = Image.FromFile(PATH_TEMPLATE + "logotongcuc.png");
 
@@ -275,9 +280,11 @@ namespace Norrodor.PrinterDocument
             {
                 for (int _i = 0; _i < lstHangGplx.Length; _i++)
                 {
-                    e.Graphics.DrawImage(d, createPointF(lstHangGplx[_i]));
+                    if (!createPointF(lstHangGplx[_i]).IsEmpty)
+                        e.Graphics.DrawImage(d, createPointF(lstHangGplx[_i]));
                 }
             }
+            d.Dispose();
         }
 
         public static Bitmap ResizeImage(Image image, int width, int height)
@@ -378,9 +385,9 @@ namespace Norrodor.PrinterDocument
         private string getNoiCuTruCanIn(string NoiCuTruChiTiet, string NoiCuTru)
         {
             int max = 30;
-            int length = NoiCuTruChiTiet.Length;
+            int length = (NoiCuTruChiTiet ?? "").Length;
 
-            int indexkt1 = StringUtils.getPosNoiCtChiTiet(NoiCuTruChiTiet, max);
+            int indexkt1 = StringUtils.getPosNoiCtChiTiet(NoiCuTruChiTiet ?? "", max);
 
             String kt1 = null;
             String kt2 = null;
