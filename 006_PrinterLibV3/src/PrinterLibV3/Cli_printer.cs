@@ -77,8 +77,12 @@ namespace Norrodor.PrinterLibrary
                     {
                         printJobInfo.Cancel();
                     }
+                    printJobInfoCollection.Dispose();
+                    printQueue.Dispose();
                     res = true;
                 }
+                printQueues.Dispose();
+                printServer.Dispose();
             }
             return res;
 

@@ -21,6 +21,14 @@ namespace Norrodor.PrinterLibrary
            IntPtr cpstrResult,
            ref int ipResult);
 
+        private static void freeBuffers(IntPtr IntPtrPRNname, IntPtr IntPtrCMDtype, IntPtr IntPtrCommand, IntPtr IntPtrResult)
+        {
+            Marshal.FreeCoTaskMem(IntPtrPRNname);
+            Marshal.FreeCoTaskMem(IntPtrCMDtype);
+            Marshal.FreeHGlobal(IntPtrCommand);
+            Marshal.FreeHGlobal(IntPtrResult);
+        }
+
         public static bool IsPrintSupported(string name)
         {
 
@@ -41,8 +49,6 @@ namespace Norrodor.PrinterLibrary
             string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
             IntPtrResult = Marshal.StringToHGlobalUni(b);
 
-            exitDLL();
-
             TPrintLibIO(
                 IntPtrPRNname,
                 IntPtrCMDtype,
@@ -50,6 +56,8 @@ namespace Norrodor.PrinterLibrary
                 ref iCommand,
                 IntPtrResult,
                 ref iResult);
+            exitDLL();
+            freeBuffers(IntPtrPRNname, IntPtrCMDtype, IntPtrCommand, IntPtrResult);
 
             return iResult == 1;
         }
@@ -73,8 +81,6 @@ namespace Norrodor.PrinterLibrary
             string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
             IntPtrResult = Marshal.StringToHGlobalUni(b);
 
-            exitDLL();
-
             TPrintLibIO(
                 IntPtrPRNname,
                 IntPtrCMDtype,
@@ -82,6 +88,8 @@ namespace Norrodor.PrinterLibrary
                 ref iCommand,
                 IntPtrResult,
                 ref iResult);
+            exitDLL();
+            freeBuffers(IntPtrPRNname, IntPtrCMDtype, IntPtrCommand, IntPtrResult);
             Console.WriteLine("So luong may in ho tro = " + iResult);
             return null;
         }
@@ -104,14 +112,16 @@ namespace Norrodor.PrinterLibrary
             string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
             IntPtrResult = Marshal.StringToHGlobalUni(b);
 
-            exitDLL();
-            return TPrintLibIO(
+            bool ok = TPrintLibIO(
                 IntPtrPRNname,
                 IntPtrCMDtype,
                 IntPtrCommand,
                 ref iCommand,
                 IntPtrResult,
                 ref ipResult);
+            exitDLL();
+            freeBuffers(IntPtrPRNname, IntPtrCMDtype, IntPtrCommand, IntPtrResult);
+            return ok;
         }
 
         public static bool GetTrayStatus(string name, ref int ipResult)
@@ -131,15 +141,17 @@ namespace Norrodor.PrinterLibrary
 
             string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
             IntPtrResult = Marshal.StringToHGlobalUni(b);
-            exitDLL();
             ipResult = -1;
-            return TPrintLibIO(
+            bool ok = TPrintLibIO(
                 IntPtrPRNname,
                 IntPtrCMDtype,
                 IntPtrCommand,
                 ref iCommand,
                 IntPtrResult,
                 ref ipResult);
+            exitDLL();
+            freeBuffers(IntPtrPRNname, IntPtrCMDtype, IntPtrCommand, IntPtrResult);
+            return ok;
         }
 
         public static bool GetClean(string name, int value, ref int ipResult)
@@ -159,15 +171,17 @@ namespace Norrodor.PrinterLibrary
 
             string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
             IntPtrResult = Marshal.StringToHGlobalUni(b);
-            exitDLL();
             ipResult = -1;
-            return TPrintLibIO(
+            bool ok = TPrintLibIO(
                 IntPtrPRNname,
                 IntPtrCMDtype,
                 IntPtrCommand,
                 ref iCommand,
                 IntPtrResult,
                 ref ipResult);
+            exitDLL();
+            freeBuffers(IntPtrPRNname, IntPtrCMDtype, IntPtrCommand, IntPtrResult);
+            return ok;
 
         }
 
@@ -188,15 +202,17 @@ namespace Norrodor.PrinterLibrary
 
             string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
             IntPtrResult = Marshal.StringToHGlobalUni(b);
-            exitDLL();
             ipResult = -1;
-            return TPrintLibIO(
+            bool ok = TPrintLibIO(
                 IntPtrPRNname,
                 IntPtrCMDtype,
                 IntPtrCommand,
                 ref iCommand,
                 IntPtrResult,
                 ref ipResult);
+            exitDLL();
+            freeBuffers(IntPtrPRNname, IntPtrCMDtype, IntPtrCommand, IntPtrResult);
+            return ok;
 
         }
 
