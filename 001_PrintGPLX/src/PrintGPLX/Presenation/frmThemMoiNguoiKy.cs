@@ -79,6 +79,7 @@ namespace PrintGPLX.Presenation
                     cboToken.Items.Add(token);
                 }
             }
+            store.Close();
             cboToken.DisplayMember = "Subject";
             if (cboToken.Items.Count > 0)
             {

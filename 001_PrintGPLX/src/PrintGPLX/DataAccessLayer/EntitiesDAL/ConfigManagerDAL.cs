@@ -67,9 +67,12 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
 
         public void update(string configOld, ConfigManager config)
         {
-            string strCommand = "update ConfigManager set configName = @configName, UpdateDate = @updateDate, UserUpdate = @userUpdate where configname = @configOld";
-            SqlParameter[] sqlParameters = new SqlParameter[4] { 
+            string strCommand = "update ConfigManager set configName = @configName, Value = @value, isActive = @isActive, Note = @note, UpdateDate = @updateDate, UserUpdate = @userUpdate where configname = @configOld";
+            SqlParameter[] sqlParameters = new SqlParameter[7] { 
                 new SqlParameter("@configName", config.ConfigName != null ? (object) config.ConfigName : DBNull.Value),
+                new SqlParameter("@value", config.Value != null ? (object) config.Value : DBNull.Value),
+                new SqlParameter("@isActive", (object) config.IsActive),
+                new SqlParameter("@note", config.Note != null ? (object) config.Note : DBNull.Value),
                 new SqlParameter("@updateDate", DateTime.Now),
                 new SqlParameter("@userUpdate", CommonUtils.nguoiDungLogin.HoTen),
                 new SqlParameter("@configOld", configOld != null ? (object) configOld : DBNull.Value)
