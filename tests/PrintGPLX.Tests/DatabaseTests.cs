@@ -27,6 +27,22 @@ namespace PrintGPLX.Tests
             SqlException e = Assert.Throws<SqlException>(() => new ConnectDataBaseGPLX().commandResult("select NoSuchColumn from ConfigManager", null));
 
             Assert.Contains("nosuchcolumn", e.Message);
+            Assert.Throws<SqlException>(() => new ConnectDataBaseVPDK().commandResultDataTable("select NoSuchColumn from ConfigManager", null));
+            Assert.Throws<SqlException>(() => new ConnectDataBaseVPDK().commandNoneResult("insert into QTHT_NguoiDung (UserName) values ('admin')", null));
+        }
+
+        [Fact]
+        public void QueryReaderHandsOnItsRows()
+        {
+            string sql = "select HoTen from QTHT_NguoiDung where UserName = 'admin'";
+            foreach (SqlDataReader reader in new[] { new ConnectDataBaseGPLX().commandResultEntites(sql, null), new ConnectDataBaseVPDK().commandResultEntites(sql, null) })
+            {
+                using (reader)
+                {
+                    Assert.True(reader.Read());
+                    Assert.Equal("Quản trị hệ thống", reader.GetString(0));
+                }
+            }
         }
 
         [Fact]

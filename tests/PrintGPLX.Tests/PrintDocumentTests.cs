@@ -62,6 +62,7 @@ namespace PrintGPLX.Tests
                 Assert.Contains(new RectangleF(100, 227, 20, 18), placed);
                 Assert.Contains(new RectangleF(40, 127, 20, 18), placed);
                 Assert.DoesNotContain(new RectangleF(40, 277, 20, 18), placed);
+                Assert.Equal(5, placed.Count);
             }
         }
 

@@ -27,6 +27,40 @@ namespace PrintGPLX.Tests
             return grid.Rows.Cast<DataGridViewRow>().ToList();
         }
 
+        /// <summary>The print screen with the lot chosen, and the rows of its records.</summary>
+        static List<DataGridViewRow> OpenLot(ucQuanLyInGPLXQTDetail screen, string lot)
+        {
+            PrintDocumentTests.Call(screen, "ucQuanLyInGPLXQTDetail_Load", screen, EventArgs.Empty);
+            DataGridView lots = (DataGridView)screen.Controls.Find("dgvDanhSachLoChoIn", true).Single();
+            lots.ClearSelection();
+            lots.Rows.Cast<DataGridViewRow>().Single(r => lot.Equals(r.Cells["MaLo"].Value)).Selected = true;
+            PrintDocumentTests.Call(screen, "updateListRowGrid");
+            return ((DataGridView)screen.Controls.Find("dgvThongTinChiTietLoIn", true).Single()).Rows.Cast<DataGridViewRow>().ToList();
+        }
+
+        /// <summary>Clicks a menu item of the print screen, answering each dialog it opens and then closing it.</summary>
+        static void Click(ucQuanLyInGPLXQTDetail screen, string menuItem, Action<Form> answer)
+        {
+            HashSet<Form> answered = new HashSet<Form>();
+            EventHandler idle = (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && answered.Add(f)).ToList())
+                {
+                    answer(dialog);
+                    dialog.Close();
+                }
+            };
+            Application.Idle += idle;
+            try
+            {
+                PrintDocumentTests.Call(screen, menuItem, screen, EventArgs.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
         [Fact]
         public void BlankNumbersAreRefusedWhenMissingRepeatedOrUsedAndSavedOtherwise()
         {
@@ -73,12 +107,7 @@ namespace PrintGPLX.Tests
             CommonUtils.nguoiDungLogin = new NguoiDung { UserName = "admin", HoTen = "Quản trị hệ thống" };
             PrintDocumentTests.UseTestTemplates();
             ucQuanLyInGPLXQTDetail screen = new ucQuanLyInGPLXQTDetail { BindingContext = new BindingContext() };
-            PrintDocumentTests.Call(screen, "ucQuanLyInGPLXQTDetail_Load", screen, EventArgs.Empty);
-            DataGridView lots = (DataGridView)screen.Controls.Find("dgvDanhSachLoChoIn", true).Single();
-            lots.ClearSelection();
-            lots.Rows.Cast<DataGridViewRow>().Single(r => lot.Equals(r.Cells["MaLo"].Value)).Selected = true;
-            PrintDocumentTests.Call(screen, "updateListRowGrid");
-            List<DataGridViewRow> rows = ((DataGridView)screen.Controls.Find("dgvThongTinChiTietLoIn", true).Single()).Rows.Cast<DataGridViewRow>().ToList();
+            List<DataGridViewRow> rows = OpenLot(screen, lot);
             string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             Directory.CreateDirectory(pdf);
             List<string> before = Directory.GetFiles(pdf).ToList();
@@ -98,6 +127,33 @@ namespace PrintGPLX.Tests
             string pages = PrintedPages(pdf, before, 2);
             Assert.Contains("Lê Văn Ký", pages);
             Assert.Contains("Trãi", pages);
+        }
+
+        [Fact]
+        public void PrintWithNoPrinterChosenLeavesTheRecordUnchosenAndReprintNumbersGoToTheReprintedRows()
+        {
+            UnitOfWork uow = new UnitOfWork();
+            string lot = TestData.Lot(uow, true).MaLo;
+            NguoiLX_GPLXQT nguoiLX = TestData.Driver(uow, lot, "02");
+            TestData.Driver(uow, lot, "05");
+            TestData.Driver(uow, lot, "05");
+            CommonUtils.nguoiDungLogin = new NguoiDung { UserName = "admin", HoTen = "Quản trị hệ thống" };
+            ucQuanLyInGPLXQTDetail screen = new ucQuanLyInGPLXQTDetail { BindingContext = new BindingContext() };
+            List<DataGridViewRow> rows = OpenLot(screen, lot);
+            DataGridViewRow row = rows.Single(r => nguoiLX.MaDK.Equals(r.Cells["MaDK"].Value));
+            List<DataGridViewRow> failed = rows.Where(r => r != row).ToList();
+
+            row.Cells["chk"].Value = "true";
+            Click(screen, "inGPLXToolStripMenuItem_Click", dialog => { });
+            Assert.Equal(0, new UnitOfWork().NguoiLXGPLXQTs.GetByKey(nguoiLX.MaDK).TrangThai);
+            Assert.Empty(Application.OpenForms.OfType<frmPreViewInGPLXQuocTe>());
+
+            screen.changeCheckBoxList(new List<DataGridViewRow> { row }, false);
+            failed.ForEach(r => r.Cells["chk"].Value = "true");
+            List<string> soPhoi = new List<string> { TestData.NewKey("P"), TestData.NewKey("P") };
+            Click(screen, "inLạiGPLXToolStripMenuItem_Click", dialog => (dialog as frmNhapSoPhoi)?.nhapSoPhoi(soPhoi));
+            Assert.Equal(soPhoi, failed.Select(r => r.Cells["SoPhoi"].Value));
+            Assert.Null(row.Cells["SoPhoi"].Value);
         }
 
         /// <summary>The words on the pages the PDF queue wrote since (what is drawn off the page is not written).</summary>

@@ -1,7 +1,10 @@
 using System;
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using Norrodor.DataAccess;
 using Norrodor.DBMapping.Models;
+using PrintGPLX.UserControls.UserControlQuanLyInGPLX;
 using Xunit;
 
 namespace PrintGPLX.Tests
@@ -114,6 +117,10 @@ namespace PrintGPLX.Tests
             new UnitOfWork().ChuKys.AddOrUpdate(new ChuKy { MaNguoiKy = ma, HoTenNguoiKy = "Lê Văn Cường", ChucVuNguoiKy = "Phó giám đốc", TrangThai = true });
             new UnitOfWork().ChuKys.AddOrUpdate(new ChuKy { MaNguoiKy = ma, HoTenNguoiKy = "Lê Văn Cường", ChucVuNguoiKy = "Giám đốc", TrangThai = true });
             Assert.Equal("Giám đốc", new UnitOfWork().ChuKys.GetByKey(ma).ChucVuNguoiKy);
+            ucQuanLyNguoiKyGPLXDetail screen = new ucQuanLyNguoiKyGPLXDetail { BindingContext = new BindingContext() };
+            PrintDocumentTests.Call(screen, "ucQuanLyNguoiKyGPLXDetail_Load", screen, EventArgs.Empty);
+            DataGridView grid = (DataGridView)screen.Controls.Find("dgvNguoiKyDuyet", true).Single();
+            Assert.IsAssignableFrom<Image>(grid.Rows.Cast<DataGridViewRow>().Single(r => ma.Equals(r.Cells["MaNguoiKy"].Value)).Cells["ConDau"].FormattedValue);
 
             new UnitOfWork().ChuKys.delete(new ChuKy { MaNguoiKy = ma });
             Assert.Null(new UnitOfWork().ChuKys.GetByKey(ma));

@@ -7,7 +7,7 @@ namespace PrintGPLX.Config
         public static string QL_BaoCaoTinhHinhPhanPhoiGPLX_Str = "Báo cáo tình hình phân phối GPLX Quốc tế";
         public static int QL_BaoCaoTinhHinhInGPLX = 302;
         public static string QL_BaoCaoTinhHinhInGPLX_Str = "Báo cáo tình hình in GPLX Quốc tế";
-        public static int QL_BaoCaoTongHopGPLX = 302;
+        public static int QL_BaoCaoTongHopGPLX = 303;
         public static string QL_BaoCaoTongHopGPLX_Str = "Báo cáo tổng hợp in GPLX Quốc tế";
     }
 }

@@ -30,6 +30,7 @@ namespace PrintGPLX.DataAccessLayer
             catch
             {
                 MessageBox.Show(mMessengeBox.ERROR_CONNECT, mMessengeBox.ERROR, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                throw;
             }
         }
         public void disconnect()
@@ -51,12 +52,11 @@ namespace PrintGPLX.DataAccessLayer
                     sqlCommand.Parameters.AddRange(sqlParameter);
                 }
                 object obj = sqlCommand.ExecuteScalar();
-                disconnect();
                 return obj;
             }
             finally
             {
-               
+                disconnect();
             }
         }
 
@@ -72,8 +72,7 @@ namespace PrintGPLX.DataAccessLayer
                 {
                     sqlCommand.Parameters.AddRange(sqlParameter);
                 }
-                SqlDataReader sqlData = sqlCommand.ExecuteReader();
-                disconnect();
+                SqlDataReader sqlData = sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
                 return sqlData;
             }
             finally {
@@ -93,10 +92,10 @@ namespace PrintGPLX.DataAccessLayer
                     sqlCommand.Parameters.AddRange(sqlParameter);
                 }
                 sqlCommand.ExecuteNonQuery();
-                disconnect();
             }
             finally
             {
+                disconnect();
             }
         }
 

@@ -30,6 +30,7 @@ namespace PrintGPLX.DataAccessLayer
             catch
             {
                 MessageBox.Show(mMessengeBox.ERROR_CONNECT, mMessengeBox.ERROR, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                throw;
             }
         }
         public void disconnect()
@@ -51,17 +52,12 @@ namespace PrintGPLX.DataAccessLayer
                     sqlCommand.Parameters.AddRange(sqlParameter);
                 }
                 object obj = sqlCommand.ExecuteScalar();
-                disconnect();
                 return obj;
-            }
-            catch
-            {
             }
             finally
             {
-               
+                disconnect();
             }
-            return null;
         }
 
         public SqlDataReader commandResultEntites(string strCommand, SqlParameter[] sqlParameter)
@@ -76,16 +72,11 @@ namespace PrintGPLX.DataAccessLayer
                 {
                     sqlCommand.Parameters.AddRange(sqlParameter);
                 }
-                SqlDataReader sqlData = sqlCommand.ExecuteReader();
-                disconnect();
+                SqlDataReader sqlData = sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
                 return sqlData;
-            }
-            catch
-            {
             }
             finally {
             }
-            return null;
         }
 
         public void commandNoneResult(string strCommand, SqlParameter[] sqlParameter)
@@ -101,13 +92,10 @@ namespace PrintGPLX.DataAccessLayer
                     sqlCommand.Parameters.AddRange(sqlParameter);
                 }
                 sqlCommand.ExecuteNonQuery();
-                disconnect();
-            }
-            catch
-            {
             }
             finally
             {
+                disconnect();
             }
         }
 
@@ -130,13 +118,9 @@ namespace PrintGPLX.DataAccessLayer
                 }
                 return dt;
             }
-            catch
-            {
-            }
             finally
             {
             }
-            return null;
         }
     }
 }

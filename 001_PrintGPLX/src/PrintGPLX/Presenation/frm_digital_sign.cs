@@ -116,6 +116,7 @@ namespace PrintGPLX.Presenation
                         string duongDanSigned = nguoiLX.DuongDanAnhChuKy;
 
                         string ThongTinKySo = PrintSigned.digitalSign(ck.TokenName, soDK, Picture, duongDanSigned);
+                        Picture.Dispose();
 
                         if (nguoiLX != null)
                         {

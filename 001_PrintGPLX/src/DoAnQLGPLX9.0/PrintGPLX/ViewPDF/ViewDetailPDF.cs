@@ -99,7 +99,6 @@ namespace PrintGPLX.ViewPDF
                     break;
            
             }
-            content.AddImage(img);
         }
         public String createFilePDF(String ten, String ten_khac, String noi_sinh, String ngay_sinh, String noi_cu_chu)
         {

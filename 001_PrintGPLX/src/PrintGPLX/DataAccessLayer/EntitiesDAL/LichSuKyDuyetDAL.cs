@@ -23,7 +23,7 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
             SqlParameter[] param = new SqlParameter[5];
             param[0] = new SqlParameter("@kyThay", ls.KyThay);
             param[1] = new SqlParameter("@noiDung", (object)ls.NoiDung ?? DBNull.Value);
-            if (CommonUtils.compareTime(ls.NgayTao) > 0) { param[2] = new SqlParameter("@ngayTao", ls.NgayTao); }
+            param[2] = new SqlParameter("@ngayTao", CommonUtils.compareTime(ls.NgayTao) > 0 ? (object)ls.NgayTao : DBNull.Value);
             param[3] = new SqlParameter("@nguoiTao", (object)ls.NguoiTao ?? DBNull.Value);
             param[4] = new SqlParameter("@maNguoiKy", (object)ls.MaNguoiKy ?? DBNull.Value);
             connectDataBase.commandNoneResult(sql, param);

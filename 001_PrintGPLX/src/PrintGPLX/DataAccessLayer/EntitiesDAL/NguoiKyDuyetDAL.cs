@@ -112,9 +112,9 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
             {
                 new SqlParameter("@hoTenNguoiKy",SqlDbType.NVarChar) {Value = Convert.ToString(ng.HoTenNguoiKy ?? (object)DBNull.Value)},
                 new SqlParameter("@chucVu",SqlDbType.NVarChar) {Value = Convert.ToString(ng.ChucVu ?? (object)DBNull.Value)},
-                new SqlParameter("@ghiChu",SqlDbType.NVarChar) {Value = Convert.ToString(ng.GhiChu ?? (object)DBNull.Value)},
-                new SqlParameter("@token",SqlDbType.NVarChar) {Value = Convert.ToString(ng.Token ?? (object)DBNull.Value)},
-                new SqlParameter("@duongDanAnh", SqlDbType.NVarChar) {Value = Convert.ToString(ng.DuongDanAnh ?? (object)DBNull.Value)},
+                new SqlParameter("@ghiChu",SqlDbType.NVarChar) {Value = ng.GhiChu ?? (object)DBNull.Value},
+                new SqlParameter("@token",SqlDbType.NVarChar) {Value = ng.Token ?? (object)DBNull.Value},
+                new SqlParameter("@duongDanAnh", SqlDbType.NVarChar) {Value = ng.DuongDanAnh ?? (object)DBNull.Value},
                 new SqlParameter("@maNguoiKy",SqlDbType.VarChar) {Value = Convert.ToString(ng.MaNguoiKy ?? (object)DBNull.Value)}
             };
             connectGPLX.commandNoneResult(sql, param);

@@ -37,7 +37,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             {
                 if (e.RowIndex != dgvNguoiKyDuyet.Rows.Count)
                 {
-                    string byteConDau = dgvNguoiKyDuyet.Rows[e.RowIndex].Cells["ConDau"].Value.ToString();
+                    string byteConDau = Convert.ToString(dgvNguoiKyDuyet.Rows[e.RowIndex].Cells["ConDau"].Value);
                     if (!string.IsNullOrEmpty(byteConDau))
                     {
                         e.Value = EntityUtils.Base64ToImage(byteConDau);
@@ -85,7 +85,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
                 dgvNguoiKyDuyet.setRowNumberDataGridView();
             }
             catch (Exception ex)
-            { }
+            { DialogConfig.myDialogs.DialogException(ex); }
 
         }
 
@@ -188,6 +188,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             ChuKy chuKy = unitOfWork.ChuKys.GetByKey(maKy);
             frmThemMoiNguoiKy frm = new frmThemMoiNguoiKy(chuKy);
             frm.ShowDialog();
+            reload();
         }
 
         private void xóaToolStripMenuItem_Click(object sender, EventArgs e)

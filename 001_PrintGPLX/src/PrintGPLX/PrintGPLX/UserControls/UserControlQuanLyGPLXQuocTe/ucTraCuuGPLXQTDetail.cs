@@ -149,7 +149,9 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
             string duongDanAnhChanDung = CommonUtils.getDataFromCell(row, "DuongDanAnhChanDung");
             if (System.IO.File.Exists(duongDanAnhChanDung))
             {
+                System.Drawing.Image anhCu = pbAnhChanDung.Image;
                 pbAnhChanDung.Image = LibRead.GetBitMap(duongDanAnhChanDung);
+                if (anhCu != null) anhCu.Dispose();
             }
             else
                 MessageBox.Show("Không tồn tại đường dẫn ảnh chân dung", "Đường dẫn ảnh", MessageBoxButtons.OK, MessageBoxIcon.Information);           
@@ -183,7 +185,9 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
             string duongDanAnhChuKy = CommonUtils.getDataFromCell(row, "DuongDanAnhChuKy");
             if (System.IO.File.Exists(duongDanAnhChuKy))
             {
+                System.Drawing.Image anhCu = pbAnhChuKy.Image;
                 pbAnhChuKy.Image = System.Drawing.Image.FromFile(duongDanAnhChuKy);
+                if (anhCu != null) anhCu.Dispose();
             }
             else
                 MessageBox.Show("Không tồn tại đường dẫn ảnh chữ ký", "Đường dẫn ảnh", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -340,6 +344,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
                         }
                         //Signed                  
                         string ThongTinKySo = PrintSigned.digitalSign(nguoiKy.TokenName, ThongTinHoSo, anhChanDung, duongDanAnhChuKy);
+                        anhChanDung.Dispose();
 
                         if (null != nguoiLX)
                         {
@@ -442,6 +447,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
             if (flag == e.KeyChar && dgvDanhSachChoPheDuyet.CurrentCell != null)
             {
                 int RowIndex = dgvDanhSachChoPheDuyet.CurrentCell.RowIndex;
+                if ((bool)dgvDanhSachChoPheDuyet[0, RowIndex].EditedFormattedValue) return;
                 this.dgvDanhSachChoPheDuyet.Rows[RowIndex].Cells["chk"].Value = true;
                 numberOfChecked++;
                 updateButtonPheDuyetIn();

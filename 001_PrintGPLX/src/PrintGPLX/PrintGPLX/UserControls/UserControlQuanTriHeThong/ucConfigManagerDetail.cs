@@ -88,12 +88,12 @@ namespace PrintGPLX.UserControls.UserControlQuanTriHeThong
                 Presenation.frmCauHinhHeThong frm = new Presenation.frmCauHinhHeThong(model);
                 frm.ShowDialog();
 
-                dgvDanhSachChiTiet.DataSource = unitOfWork.ConfigManagers.danhSachCauHinh(txtDescription.Text.Trim(), this.txtConfigManager.Text.Trim(), this.txtValue.Text.Trim(), true).ToList();
+                dgvDanhSachChiTiet.DataSource = unitOfWork.ConfigManagers.danhSachCauHinh(txtDescription.Text.Trim(), this.txtConfigManager.Text.Trim(), this.txtValue.Text.Trim(), this.cboIsActive.SelectedIndex == 0).ToList();
                 EntityUtils.setRowNumberDataGridView(dgvDanhSachChiTiet);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -101,7 +101,7 @@ namespace PrintGPLX.UserControls.UserControlQuanTriHeThong
         {
             Presenation.frmCauHinhHeThong frm = new Presenation.frmCauHinhHeThong();
             frm.ShowDialog();
-            dgvDanhSachChiTiet.DataSource = unitOfWork.ConfigManagers.danhSachCauHinh(txtDescription.Text.Trim(), this.txtConfigManager.Text.Trim(), this.txtValue.Text.Trim(), true).ToList();
+            dgvDanhSachChiTiet.DataSource = unitOfWork.ConfigManagers.danhSachCauHinh(txtDescription.Text.Trim(), this.txtConfigManager.Text.Trim(), this.txtValue.Text.Trim(), this.cboIsActive.SelectedIndex == 0).ToList();
             EntityUtils.setRowNumberDataGridView(dgvDanhSachChiTiet);
         }
 

@@ -666,7 +666,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             {
                 List<String> lstSoPhoi = formSoPhoi.getListSoPhoi();
                 int i = 0;
-                foreach (DataGridViewRow row in dgvThongTinChiTietLoIn.Rows)
+                foreach (DataGridViewRow row in lstRowSelect)
                 {
                     if (row.Cells["chk"].Value != null && row.Cells["chk"].Value.ToString().ToLower().Equals("true"))
                     {
@@ -746,6 +746,10 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
                 frmChoosePrinter formChoosePrinter = new frmChoosePrinter();
                 formChoosePrinter.ShowDialog();
                 Norrodor.PrinterLibrary.NorrodorPrinter selectedPrinter = formChoosePrinter.getSelectedPrinter();
+                if (selectedPrinter.SoSanh(Norrodor.PrinterLibrary.NorrodorPrinter.createEmptyItem()))
+                {
+                    return;
+                }
 
                 changeCheckBoxList(lstRowSellect, false);
                 frmPreViewInGPLXQuocTe formPreView = new frmPreViewInGPLXQuocTe(lstRowSellect, selectedPrinter, this);
@@ -1074,7 +1078,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
                     NguoiLX_GPLXQT nguoi = unitOfWork.NguoiLXGPLXQTs.GetByKey(_madk);
                     if (null == nguoi)
                     {
-                        return;
+                        continue;
                     }
                     nguoi.TrangThai = TrangThai;
                     ((IRepository<NguoiLX_GPLXQT>)unitOfWork.NguoiLXGPLXQTs).Update(nguoi);
