@@ -280,8 +280,9 @@ namespace Norrodor.PrinterDocument
             {
                 for (int _i = 0; _i < lstHangGplx.Length; _i++)
                 {
-                    if (!createPointF(lstHangGplx[_i]).IsEmpty)
-                        e.Graphics.DrawImage(d, createPointF(lstHangGplx[_i]));
+                    PointF diemDau = createPointF(lstHangGplx[_i]);
+                    if (!diemDau.IsEmpty)
+                        e.Graphics.DrawImage(d, diemDau);
                 }
             }
             d.Dispose();
@@ -385,9 +386,10 @@ namespace Norrodor.PrinterDocument
         private string getNoiCuTruCanIn(string NoiCuTruChiTiet, string NoiCuTru)
         {
             int max = 30;
-            int length = (NoiCuTruChiTiet ?? "").Length;
+            NoiCuTruChiTiet = NoiCuTruChiTiet ?? "";
+            int length = NoiCuTruChiTiet.Length;
 
-            int indexkt1 = StringUtils.getPosNoiCtChiTiet(NoiCuTruChiTiet ?? "", max);
+            int indexkt1 = StringUtils.getPosNoiCtChiTiet(NoiCuTruChiTiet, max);
 
             String kt1 = null;
             String kt2 = null;
