@@ -42,14 +42,13 @@ namespace Norrodor.WebService
         }
         public static bool POST(string url, string json)
         {
-            string jsonDuLieu = json;
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
             httpWebRequest.Method = "POST";
             httpWebRequest.ContentType = "application/json; charset=utf-8";
             httpWebRequest.KeepAlive = true;
 
             UTF8Encoding encoding = new UTF8Encoding();
-            Byte[] byteArray = encoding.GetBytes(jsonDuLieu);
+            Byte[] byteArray = encoding.GetBytes(json);
             httpWebRequest.ContentLength = byteArray.Length;
 
             using (Stream dataStream = httpWebRequest.GetRequestStream())
@@ -63,8 +62,7 @@ namespace Norrodor.WebService
             using (var streamReader = new StreamReader(response.GetResponseStream(), enc))
             {
                 string result = streamReader.ReadToEnd();
-                bool isSuccess = result.Equals(ServiceGetPost.OK);
-                return isSuccess;
+                return result.Equals(ServiceGetPost.OK);
             }
         }
 

@@ -74,7 +74,7 @@ namespace Norrodor.WebService.EntitiesJson
                 nguoisua = nguoiLX.NguoiSua,
                 ngaytao = nguoiLX.NgayTao.HasValue == true ? nguoiLX.NgayTao.Value.ToShortDateString() : "",
                 ngaysua = nguoiLX.NgaySua.HasValue == true ? nguoiLX.NgaySua.Value.ToShortDateString() : "",
-                trangthai = (int)nguoiLX.TrangThai.Value,
+                trangthai = nguoiLX.TrangThai.Value,
                 nguoidongbo = nguoiDangNhap,
                 matt = nguoiLX.MaTT,
                 sophoi = nguoiLX.SoPhoi,
