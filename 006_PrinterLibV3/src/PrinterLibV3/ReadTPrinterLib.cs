@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Norrodor.PrinterLibrary
 {
-    public class ReadTPrinterPib
+    public class ReadTPrinterLib
     {
         static int PRINTER_MAX_STRING_LENGTH = 1024;
 
@@ -43,11 +43,9 @@ namespace Norrodor.PrinterLibrary
 
             IntPtrPRNname = Marshal.StringToCoTaskMemAnsi(name);
             IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("GET_PRN_INFO");
-            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+            IntPtrCommand = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
 
-            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrResult = Marshal.StringToHGlobalUni(b);
+            IntPtrResult = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
 
             TPrintLibIO(
                 IntPtrPRNname,
@@ -75,11 +73,9 @@ namespace Norrodor.PrinterLibrary
 
             IntPtrPRNname = Marshal.StringToCoTaskMemAnsi("");
             IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("PRN_READ");
-            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+            IntPtrCommand = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
 
-            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrResult = Marshal.StringToHGlobalUni(b);
+            IntPtrResult = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
 
             TPrintLibIO(
                 IntPtrPRNname,
@@ -106,11 +102,9 @@ namespace Norrodor.PrinterLibrary
 
             IntPtrPRNname = Marshal.StringToCoTaskMemAnsi(name);
             IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("PRINTER_STATUS");
-            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+            IntPtrCommand = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
 
-            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrResult = Marshal.StringToHGlobalUni(b);
+            IntPtrResult = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
 
             bool ok = TPrintLibIO(
                 IntPtrPRNname,
@@ -136,11 +130,9 @@ namespace Norrodor.PrinterLibrary
 
             IntPtrPRNname = Marshal.StringToCoTaskMemAnsi(name);
             IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("TRAY_STATUS");
-            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+            IntPtrCommand = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
 
-            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrResult = Marshal.StringToHGlobalUni(b);
+            IntPtrResult = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
             ipResult = -1;
             bool ok = TPrintLibIO(
                 IntPtrPRNname,
@@ -166,11 +158,9 @@ namespace Norrodor.PrinterLibrary
 
             IntPtrPRNname = Marshal.StringToCoTaskMemAnsi(name);
             IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("CLEAN");
-            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+            IntPtrCommand = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
 
-            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrResult = Marshal.StringToHGlobalUni(b);
+            IntPtrResult = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
             ipResult = -1;
             bool ok = TPrintLibIO(
                 IntPtrPRNname,
@@ -197,11 +187,9 @@ namespace Norrodor.PrinterLibrary
 
             IntPtrPRNname = Marshal.StringToCoTaskMemAnsi(name);
             IntPtrCMDtype = Marshal.StringToCoTaskMemAnsi("KEEP_AFTER_PRINT");
-            string a = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrCommand = Marshal.StringToHGlobalUni(a);
+            IntPtrCommand = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
 
-            string b = new string(' ', PRINTER_MAX_STRING_LENGTH);
-            IntPtrResult = Marshal.StringToHGlobalUni(b);
+            IntPtrResult = Marshal.StringToHGlobalUni(new string(' ', PRINTER_MAX_STRING_LENGTH));
             ipResult = -1;
             bool ok = TPrintLibIO(
                 IntPtrPRNname,

@@ -13,7 +13,7 @@ namespace Norrodor.PrinterLibrary
             if (string.IsNullOrEmpty(printerName)) return -1;
 
             int statusPrinter = -1;
-            bool connect = ReadTPrinterPib.GetPrinterStatus(printerName, ref statusPrinter);
+            bool connect = ReadTPrinterLib.GetPrinterStatus(printerName, ref statusPrinter);
             if (!connect) return 3;
             return statusPrinter;
         }
@@ -21,22 +21,21 @@ namespace Norrodor.PrinterLibrary
         public bool isSupport(string printerName)
         {
             if (string.IsNullOrEmpty(printerName)) return false;
-            bool support = ReadTPrinterPib.IsPrintSupported(printerName);
-            return support;
+            return ReadTPrinterLib.IsPrintSupported(printerName);
         }
 
         public bool isConnect(string printerName, out int statusPrinter)
         {
             statusPrinter = -1;
             if (string.IsNullOrEmpty(printerName)) return false;
-            return ReadTPrinterPib.GetPrinterStatus(printerName, ref statusPrinter);
+            return ReadTPrinterLib.GetPrinterStatus(printerName, ref statusPrinter);
         }
 
         public int GetTrayStatus(string name)
         {
             int status = -1;
             if (string.IsNullOrEmpty(name)) return status;
-            ReadTPrinterPib.GetTrayStatus(name, ref status);
+            ReadTPrinterLib.GetTrayStatus(name, ref status);
             return status;
         }
 
@@ -44,7 +43,7 @@ namespace Norrodor.PrinterLibrary
         {
             int status = -1;
             if (string.IsNullOrEmpty(name)) return status;
-            ReadTPrinterPib.GetClean(name, Status_Clean_Strong, ref status);
+            ReadTPrinterLib.GetClean(name, Status_Clean_Strong, ref status);
             return status;
         }
 
@@ -52,7 +51,7 @@ namespace Norrodor.PrinterLibrary
         {
             int status = -1;
             if (string.IsNullOrEmpty(name)) return status;
-            ReadTPrinterPib.Tray_After_Print(name, Status_Eject_After_Print, ref status);
+            ReadTPrinterLib.Tray_After_Print(name, Status_Eject_After_Print, ref status);
             return status;
         }
 
