@@ -65,8 +65,8 @@ namespace Norrodor.PrinterDocument
         private Rectangle NoiCuTruRectangle;
         private int deltaTrangBiaX = 0;
         private int deltaTrangBiaY = 0;
-        private int deltaTrangCaNhanhX = 0;
-        private int deltaTrangCaNhanhY = 0;
+        private int deltaTrangCaNhanX = 0;
+        private int deltaTrangCaNhanY = 0;
         private int deltaNoiCuTruX = 0;
         private int deltaNoiCuTruY = 0;
         private int tmpStartConDauX = 0;
@@ -160,8 +160,8 @@ namespace Norrodor.PrinterDocument
             DuongDanAnhChanDung = _DuongDanAnhChanDung;
             DuongDanAnhChuKy = _DuongDanAnhChuKy;
 
-            deltaTrangCaNhanhX = _deltaTrangCaNhanX;
-            deltaTrangCaNhanhY = _deltaTrangCaNhanY;
+            deltaTrangCaNhanX = _deltaTrangCaNhanX;
+            deltaTrangCaNhanY = _deltaTrangCaNhanY;
 
             deltaNoiCuTruX = _deltaNoiCuTruX;
             deltaNoiCuTruY = _deltaNoiCuTruY;
@@ -177,15 +177,15 @@ namespace Norrodor.PrinterDocument
         }
         private void loadTrangCaNhan()
         {
-            TenPostion = new PointF(100 + deltaTrangCaNhanhX, 109 + deltaTrangCaNhanhY);
-            TenKhacPostion = new PointF(220 + deltaTrangCaNhanhX, 127 + deltaTrangCaNhanhY);
-            NoiSinhPostion = new PointF(160 + deltaTrangCaNhanhX, 140 + deltaTrangCaNhanhY);
-            NgaySinhPostion = new PointF(160 + deltaTrangCaNhanhX, 157 + deltaTrangCaNhanhY);
-            NoiCuTruChiTietPostion = new PointF(227 + deltaTrangCaNhanhX, 166 + deltaTrangCaNhanhY);
-            NoiCuTruPostion = new PointF(200 + deltaTrangCaNhanhX, 173 + deltaTrangCaNhanhY);
+            TenPostion = new PointF(100 + deltaTrangCaNhanX, 109 + deltaTrangCaNhanY);
+            TenKhacPostion = new PointF(220 + deltaTrangCaNhanX, 127 + deltaTrangCaNhanY);
+            NoiSinhPostion = new PointF(160 + deltaTrangCaNhanX, 140 + deltaTrangCaNhanY);
+            NgaySinhPostion = new PointF(160 + deltaTrangCaNhanX, 157 + deltaTrangCaNhanY);
+            NoiCuTruChiTietPostion = new PointF(227 + deltaTrangCaNhanX, 166 + deltaTrangCaNhanY);
+            NoiCuTruPostion = new PointF(200 + deltaTrangCaNhanX, 173 + deltaTrangCaNhanY);
           
-            DuongDanAnhChanDungPostion = new PointF(270  + deltaTrangCaNhanhX, 213 + deltaTrangCaNhanhY);
-            DuongDanAnhChuKyPostion = new PointF(270 + deltaTrangCaNhanhX,  223 + deltaTrangCaNhanhY + 150);
+            DuongDanAnhChanDungPostion = new PointF(270  + deltaTrangCaNhanX, 213 + deltaTrangCaNhanY);
+            DuongDanAnhChuKyPostion = new PointF(270 + deltaTrangCaNhanX,  223 + deltaTrangCaNhanY + 150);
             NoiCuTruRectangle = new Rectangle(225 + deltaNoiCuTruX, 152 + deltaNoiCuTruY, 190, 56);
 
             startConDauX = startConDauX + tmpStartConDauX;
@@ -272,20 +272,20 @@ namespace Norrodor.PrinterDocument
             imgDuongDanAnhChuKy.Dispose();
             resizedImageChuKy.Dispose();
 
-            Image d = Image.FromFile(PATH_TEMPLATE + "logotongcuc.png");
+            Image logo = Image.FromFile(PATH_TEMPLATE + "logotongcuc.png");
 
 
             string[] lstHangGplx = HangGplxQt.Split('|');
             if (lstHangGplx.Length > 0)
             {
-                for (int _i = 0; _i < lstHangGplx.Length; _i++)
+                for (int i = 0; i < lstHangGplx.Length; i++)
                 {
-                    PointF diemDau = createPointF(lstHangGplx[_i]);
+                    PointF diemDau = createPointF(lstHangGplx[i]);
                     if (!diemDau.IsEmpty)
-                        e.Graphics.DrawImage(d, diemDau);
+                        e.Graphics.DrawImage(logo, diemDau);
                 }
             }
-            d.Dispose();
+            logo.Dispose();
         }
 
         public static Bitmap ResizeImage(Image image, int width, int height)
@@ -356,8 +356,8 @@ namespace Norrodor.PrinterDocument
         private PointF createPointF(float x1, string ChiTiet, string NoiCuTru)
         {
             float flx = (x1 + x1 + ChiTiet.Length) / 2;
-            float x = flx - (int)(NoiCuTru.Length / 2);
-            return new PointF(x, 120 + deltaTrangCaNhanhY);
+            float x = flx - NoiCuTru.Length / 2;
+            return new PointF(x, 120 + deltaTrangCaNhanY);
         }
 
         private string AddString(string str, string add)

@@ -26,14 +26,14 @@ namespace Norrodor.PrinterDocument
 
         }
 
-        public static int getPosNoiCtDanhMuc(string noiCtChiTiet, int max)
+        public static int getPosNoiCtDanhMuc(string noiCtDanhMuc, int max)
         {
-            if (noiCtChiTiet.Length <= max)
+            if (noiCtDanhMuc.Length <= max)
             {
                 return 0;
             }
 
-            return noiCtChiTiet.LastIndexOf(",");
+            return noiCtDanhMuc.LastIndexOf(",");
 
         }
         public static string cleanPrefixOfString(string str)
