@@ -20,11 +20,10 @@ namespace Norrodor.DigitalSigned
         */
         public static string digitalSign(string tokenName, string thongtincoban, Bitmap anhCaNhan, string anhChuKy)
         {
-            byte[] data1 = PrintSigned.appendBytes(PrintSigned.getBytes(thongtincoban), PrintSigned.imageToByteArray(anhCaNhan), PrintSigned.imageToByteArray(anhChuKy));
-            byte[] data = PrintSigned.calculateHash(data1);
+            byte[] data = calculateHash(appendBytes(getBytes(thongtincoban), imageToByteArray(anhCaNhan), imageToByteArray(anhChuKy)));
             try
             {
-                return PrintSigned.digitalSign(tokenName, data);
+                return digitalSign(tokenName, data);
             }
             catch (CryptographicException ex)
             {
@@ -42,11 +41,10 @@ namespace Norrodor.DigitalSigned
         */
         public static bool digitalVerify(string certificate, string signature, string thongtincoban, Bitmap bitmap, string anhChuKy)
         {
-            byte[] data1 = PrintSigned.appendBytes(PrintSigned.getBytes(thongtincoban), PrintSigned.imageToByteArray(bitmap), PrintSigned.imageToByteArray(anhChuKy));
-            byte[] data = PrintSigned.calculateHash(data1);
+            byte[] data = calculateHash(appendBytes(getBytes(thongtincoban), imageToByteArray(bitmap), imageToByteArray(anhChuKy)));
             try
             {
-                return PrintSigned.digitalVerify(certificate, signature, data);
+                return digitalVerify(certificate, signature, data);
             }
             catch (CryptographicException ex)
             {
@@ -62,7 +60,7 @@ namespace Norrodor.DigitalSigned
         {
             X509Store x509Store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             x509Store.Open(OpenFlags.OpenExistingOnly);
-            X509Certificate2Collection Certificates = x509Store.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, (object)tokenName, true);
+            X509Certificate2Collection Certificates = x509Store.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, tokenName, true);
             x509Store.Close();
             return Certificates.Count > 0;
         }
@@ -76,8 +74,8 @@ namespace Norrodor.DigitalSigned
         {
             X509Store x509Store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
             x509Store.Open(OpenFlags.OpenExistingOnly);
-            RSACryptoServiceProvider cryptoServiceProvider = (RSACryptoServiceProvider)null;
-            X509Certificate2Collection Certificates = x509Store.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, (object)tokenName, true);
+            RSACryptoServiceProvider cryptoServiceProvider = null;
+            X509Certificate2Collection Certificates = x509Store.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, tokenName, true);
             x509Store.Close();
             if (!(Certificates.Count > 0))
             {
@@ -86,7 +84,7 @@ namespace Norrodor.DigitalSigned
             try
             {
                 cryptoServiceProvider = (RSACryptoServiceProvider)Certificates[0].PrivateKey;
-                byte[] rgbSignature = cryptoServiceProvider.SignHash(data, CryptoConfig.MapNameToOID(PrintSigned.SIGN_ALGORITHM));
+                byte[] rgbSignature = cryptoServiceProvider.SignHash(data, CryptoConfig.MapNameToOID(SIGN_ALGORITHM));
                 return Convert.ToBase64String(rgbSignature);
             }
             catch (CryptographicException ex)
@@ -96,11 +94,11 @@ namespace Norrodor.DigitalSigned
         }
         public static string digitalSign(string tokenName, string data)
         {
-            return PrintSigned.digitalSign(tokenName, PrintSigned.calculateHash(PrintSigned.getBytes(data)));
+            return digitalSign(tokenName, calculateHash(getBytes(data)));
         }
         public static bool digitalVerify(string certificate, string signature, string data)
         {
-            return PrintSigned.digitalVerify(certificate, signature, PrintSigned.calculateHash(PrintSigned.getBytes(data)));
+            return digitalVerify(certificate, signature, calculateHash(getBytes(data)));
         }
         private static bool digitalVerify(string certificate, string signature, byte[] data)
         {
@@ -109,8 +107,7 @@ namespace Norrodor.DigitalSigned
                 X509Certificate2 Certificate = new X509Certificate2(Convert.FromBase64String(certificate));
                 byte[] rgbSignature = Convert.FromBase64String(signature);
                 RSACryptoServiceProvider PublicKey = (RSACryptoServiceProvider)Certificate.PublicKey.Key;
-                bool flag = PublicKey.VerifyHash(data, CryptoConfig.MapNameToOID(PrintSigned.SIGN_ALGORITHM), rgbSignature);
-                return flag;
+                return PublicKey.VerifyHash(data, CryptoConfig.MapNameToOID(SIGN_ALGORITHM), rgbSignature);
             }
             catch
             {
@@ -120,8 +117,7 @@ namespace Norrodor.DigitalSigned
         
         static byte[] calculateHash(byte[] data)
         {
-            SHA1Managed shA1Managed = new SHA1Managed();
-            return shA1Managed.ComputeHash(data);
+            return new SHA1Managed().ComputeHash(data);
         }
         static byte[] appendBytes(byte[] a1, byte[] a2, byte[] a3)
         {
@@ -131,32 +127,31 @@ namespace Norrodor.DigitalSigned
                 a2 = new byte[0];
             if (null == a3)
                 a3 = new byte[0];
-            byte[] numArray = new byte[a1.Length + a2.Length + a3.Length];
-            Buffer.BlockCopy((Array)a1, 0, (Array)numArray, 0, a1.Length);
-            Buffer.BlockCopy((Array)a2, 0, (Array)numArray, a1.Length, a2.Length);
-            Buffer.BlockCopy((Array)a3, 0, (Array)numArray, a1.Length + a2.Length, a3.Length);
-            return numArray;
+            byte[] bytes = new byte[a1.Length + a2.Length + a3.Length];
+            Buffer.BlockCopy(a1, 0, bytes, 0, a1.Length);
+            Buffer.BlockCopy(a2, 0, bytes, a1.Length, a2.Length);
+            Buffer.BlockCopy(a3, 0, bytes, a1.Length + a2.Length, a3.Length);
+            return bytes;
         }
         static byte[] imageToByteArray(Bitmap bitmap)
         {
-            if (null == (object)bitmap)
-                return (byte[])null;
+            if (null == bitmap)
+                return null;
             MemoryStream memoryStream = new MemoryStream();
-            bitmap.Save((Stream)memoryStream, ImageFormat.Bmp);
+            bitmap.Save(memoryStream, ImageFormat.Bmp);
             return memoryStream.ToArray();
         }
         static byte[] imageToByteArray(string imagePath)
         {
-            string str = EntityUtils.CheckImagePath(imagePath);
-            return File.ReadAllBytes(str);
+            return File.ReadAllBytes(EntityUtils.CheckImagePath(imagePath));
         }
         static byte[] getBytes(string str)
         {
-            if (null == (object)str)
+            if (null == str)
                 str = "";
-            byte[] numArray = new byte[str.Length * 2];
-            Buffer.BlockCopy((Array)str.ToCharArray(), 0, (Array)numArray, 0, numArray.Length);
-            return numArray;
+            byte[] bytes = new byte[str.Length * 2];
+            Buffer.BlockCopy(str.ToCharArray(), 0, bytes, 0, bytes.Length);
+            return bytes;
         }
     }
         
