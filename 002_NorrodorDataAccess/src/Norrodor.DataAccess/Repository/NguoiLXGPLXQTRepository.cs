@@ -1,25 +1,28 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 using Norrodor.DBMapping.Models;
+using Norrodor.DataAccess.ModelsExt;
+using System.Data.Entity;
 
 namespace Norrodor.DataAccess.Repository
 {
     public partial class NguoiLXGPLXQTRepository : EFRepository<NguoiLX_GPLXQT>, INguoiLXGPLXQTRepository
     {
-        #region thuchien
-        public IEnumerable<DBMapping.Models.NguoiLX_GPLXQT> bcDanhSachNguoiVietNam(List<string> lstDMDonViGTVT, string hanggplx, string NamBaoCao)
+        public NguoiLXGPLXQTRepository(DbContext dbContext)
+            : base(dbContext)
         {
-            //Cấp mới: 06
-            //cấp chuyển từ GPLXQT: 12
-            //cấp đổi: 13
-            var k = DbSet.Where(p => (p.MaTT.Equals("06") || p.MaTT.Equals("12") || p.MaTT.Equals("13")) &&
-                lstDMDonViGTVT.Contains(p.NoiSinh) &&
-                (String.IsNullOrEmpty(hanggplx) || p.HangGPLXQT.Contains(hanggplx)) &&
-                p.NgayKy.Value.Year.ToString().Equals(NamBaoCao)
-                );
-            return k;
         }
-        #endregion
+        public NguoiLX_GPLXQT GetByKey(string  madk)
+        {
+            return DbSet.FirstOrDefault(p => p.MaDK == madk);
+        }
+
+        public IEnumerable<NguoiLXGPLXQT_TrangThaiGPLX> danhSachNguoiLXGPLX(NguoiLX_GPLXQT nguoiLX)
+        {
+            return danhSachTimKiem(nguoiLX.MaLo, nguoiLX.MaTT, nguoiLX.SoGPLXVN, nguoiLX.HoVaTen, nguoiLX.SoCMT)
+                .Where(p => (!nguoiLX.NgaySinh.HasValue || p.NgaySinh == nguoiLX.NgaySinh)
+                    && (!nguoiLX.NgayCapGPLXVN.HasValue || p.NgayCapGPLXVN == nguoiLX.NgayCapGPLXVN));
+        }
     }
 }
