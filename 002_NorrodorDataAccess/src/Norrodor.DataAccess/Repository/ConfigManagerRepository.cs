@@ -67,12 +67,12 @@ namespace Norrodor.DataAccess.Repository
         }
 
 
-        public IEnumerable<ConfigManager> danhSachCauHinh(string Description, string configName, string values, bool isAcitve)
+        public IEnumerable<ConfigManager> danhSachCauHinh(string Description, string configName, string values, bool isActive)
         {
             return DbSet.Where(p => (String.IsNullOrEmpty(Description) || p.Description.Trim().ToLower().Equals(Description.ToLower()))
                 && (String.IsNullOrEmpty(configName) || p.ConfigName.Trim().ToLower().Equals(configName.ToLower()))
                 && (String.IsNullOrEmpty(values) || p.Value.Trim().ToLower().Equals(values.ToLower()))
-                && p.isActive == isAcitve
+                && p.isActive == isActive
                 && p.ID != 17 && p.ID != 20).OrderBy(o => o.ConfigName);
         }
 

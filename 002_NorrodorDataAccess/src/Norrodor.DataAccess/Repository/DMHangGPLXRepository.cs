@@ -39,7 +39,7 @@ namespace Norrodor.DataAccess.Repository
             return lstItem;
         }
 
-        public IEnumerable<string> GetDistinceHangGPLXQuocTe()
+        public IEnumerable<string> GetDistinctHangGPLXQuocTe()
         {
             return DbSet.Select(s => s.MaHangQT).Distinct();
         }

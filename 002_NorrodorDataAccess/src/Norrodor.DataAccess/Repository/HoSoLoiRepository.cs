@@ -7,44 +7,44 @@ using Norrodor.DataAccess.ModelsExt;
 
 namespace Norrodor.DataAccess.Repository
 {
-    public interface IHoSoLoiRepository : IRepository<Norrodor.DBMapping.Models.HoSoLois>
+    public interface IHoSoLoiRepository : IRepository<HoSoLois>
     {
     }
 
-    public class HoSoLoiRepository : EFRepository<Norrodor.DBMapping.Models.HoSoLois>, IHoSoLoiRepository
+    public class HoSoLoiRepository : EFRepository<HoSoLois>, IHoSoLoiRepository
     {
         public HoSoLoiRepository(DbContext dbContext)
             : base(dbContext)
         { }
 
-        public Norrodor.DBMapping.Models.HoSoLois GetByKeys(int mahosolois)
+        public HoSoLois GetByKeys(int mahosolois)
         {
             return DbSet.FirstOrDefault(f => f.MaHoSoLoi.Equals(mahosolois));
         }
 
-        public void AddOrUpdate(Norrodor.DBMapping.Models.HoSoLois HoSoLoiActions)
+        public void AddOrUpdate(HoSoLois HoSoLoiActions)
         {
             if (HoSoLoiActions == null)
                 return;
-            Norrodor.DBMapping.Models.HoSoLois context = GetById(HoSoLoiActions.MaHoSoLoi);
-            if (context == null)
+            HoSoLois hoSoLoi = GetById(HoSoLoiActions.MaHoSoLoi);
+            if (hoSoLoi == null)
             {
                 Add(HoSoLoiActions);
             }
             else
             {
-                context.MaDK = HoSoLoiActions.MaDK;
-                context.SoPhoi = HoSoLoiActions.SoPhoi;
-                context.SoGPLX = HoSoLoiActions.SoGPLX;
-                context.LyDo = HoSoLoiActions.LyDo;
-                context.GhiChu = HoSoLoiActions.GhiChu;
-                context.TrangThai = HoSoLoiActions.TrangThai;
-                Update(context);
+                hoSoLoi.MaDK = HoSoLoiActions.MaDK;
+                hoSoLoi.SoPhoi = HoSoLoiActions.SoPhoi;
+                hoSoLoi.SoGPLX = HoSoLoiActions.SoGPLX;
+                hoSoLoi.LyDo = HoSoLoiActions.LyDo;
+                hoSoLoi.GhiChu = HoSoLoiActions.GhiChu;
+                hoSoLoi.TrangThai = HoSoLoiActions.TrangThai;
+                Update(hoSoLoi);
             }
             Save();
         }
 
-        public IEnumerable<HoSoLoi_TrangThaiGPLX> Find(Norrodor.DBMapping.Models.HoSoLois hs)
+        public IEnumerable<HoSoLoi_TrangThaiGPLX> Find(HoSoLois hs)
         {
             var result = from s in DbSet
                          where (string.IsNullOrEmpty(hs.MaDK) || s.MaDK.ToLower().Contains(hs.MaDK.ToLower()))
@@ -118,12 +118,12 @@ namespace Norrodor.DataAccess.Repository
             return result;
         }
 
-        public Norrodor.DBMapping.Models.HoSoLois GetHoSoLoi(string sophoi)
+        public HoSoLois GetHoSoLoi(string sophoi)
         {
             return DbSet.FirstOrDefault(f => f.SoPhoi == sophoi);
         }
 
-        public IEnumerable<Norrodor.DBMapping.Models.HoSoLois> GetByHangGPLXQT(string tenHangGPLXQT, string NamBaoCao)
+        public IEnumerable<HoSoLois> GetByHangGPLXQT(string tenHangGPLXQT, string NamBaoCao)
         {
             return DbSet.Where(p =>
                     (p.NguoiLX_GPLXQT.MaTT.Equals("06") || p.NguoiLX_GPLXQT.MaTT.Equals("12") || p.NguoiLX_GPLXQT.MaTT.Equals("13"))

@@ -8,7 +8,7 @@ using Norrodor.DataAccess.ModelsExt;
 
 namespace Norrodor.DataAccess.Repository
 {
-    public partial class NguoiLXGPLXQTRepository : EFRepository<Norrodor.DBMapping.Models.NguoiLX_GPLXQT>, INguoiLXGPLXQTRepository
+    public partial class NguoiLXGPLXQTRepository : EFRepository<NguoiLX_GPLXQT>, INguoiLXGPLXQTRepository
     {
         public IEnumerable<NguoiLXGPLXQT_TrangThaiGPLX> danhSachTimKiem(string malo, string MaTrangThai, string SoGPLX, string HoTen, string CMT, string[] arrMaTT)
         {
@@ -19,7 +19,7 @@ namespace Norrodor.DataAccess.Repository
             && (string.IsNullOrEmpty(HoTen) || p.HoVaTen.ToLower().Contains(HoTen))
             && (arrMaTT.Contains(p.MaTT))
             && (string.IsNullOrEmpty(CMT) || p.SoCMT.ToLower().Contains(CMT))
-            ).Select(o => new Norrodor.DataAccess.ModelsExt.NguoiLXGPLXQT_TrangThaiGPLX
+            ).Select(o => new NguoiLXGPLXQT_TrangThaiGPLX
             {
                 MaDK = o.MaDK,
                 SoGPLXVN = o.SoGPLXVN,

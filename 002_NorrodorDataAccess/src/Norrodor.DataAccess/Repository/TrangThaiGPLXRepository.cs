@@ -74,18 +74,18 @@ namespace Norrodor.DataAccess.Repository
             if (TrangThaiActions == null)
                 return;
 
-            TrangThaiGPLX loaiGPLX = GetByKey(TrangThaiActions.MaTT);
-            if (loaiGPLX == null)
+            TrangThaiGPLX trangThaiGPLX = GetByKey(TrangThaiActions.MaTT);
+            if (trangThaiGPLX == null)
             {
                 Add(TrangThaiActions);
             }
             else
             {
-                loaiGPLX.TenTTIn = TrangThaiActions.TenTTIn;
-                loaiGPLX.NgayTao = TrangThaiActions.NgayTao;
-                loaiGPLX.NguoiTao = TrangThaiActions.NguoiTao;
-                loaiGPLX.TrangThai = true;
-                Update(loaiGPLX);
+                trangThaiGPLX.TenTTIn = TrangThaiActions.TenTTIn;
+                trangThaiGPLX.NgayTao = TrangThaiActions.NgayTao;
+                trangThaiGPLX.NguoiTao = TrangThaiActions.NguoiTao;
+                trangThaiGPLX.TrangThai = true;
+                Update(trangThaiGPLX);
             }
             Save();
         }
