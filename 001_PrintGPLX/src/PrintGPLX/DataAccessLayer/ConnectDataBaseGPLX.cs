@@ -51,8 +51,7 @@ namespace PrintGPLX.DataAccessLayer
                 {
                     sqlCommand.Parameters.AddRange(sqlParameter);
                 }
-                object obj = sqlCommand.ExecuteScalar();
-                return obj;
+                return sqlCommand.ExecuteScalar();
             }
             finally
             {
@@ -72,8 +71,7 @@ namespace PrintGPLX.DataAccessLayer
                 {
                     sqlCommand.Parameters.AddRange(sqlParameter);
                 }
-                SqlDataReader sqlData = sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
-                return sqlData;
+                return sqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
             }
             finally {
             }

@@ -51,7 +51,7 @@ namespace PrintGPLX.Presenation
 
         private void LoadDanhSachNguoiKyToCombobox()
         {
-            List<ChuKy> lst = unitOfWorks.ChuKys.GetAll().ToList(); ;
+            List<ChuKy> lst = unitOfWorks.ChuKys.GetAll().ToList();
 
             cboDanhSachNguoiKy.Items.Add(ItemChuKy());
 
@@ -103,7 +103,7 @@ namespace PrintGPLX.Presenation
                         DataGridViewRow row = lstDanhSachKyDuyet[j];
                         lblBanGhi.Text = ((j + 1).ToString() + '/' + lstDanhSachKyDuyet.Count.ToString());
 
-                        //1. Lay thong tin ca tan de ki
+                        //Lay thong tin ca tan de ki
                         string ma = row.Cells["MaDK"].Value.ToString();
                         NguoiLX_GPLXQT nguoiLX = unitOfWorks.NguoiLXGPLXQTs.GetByKey(ma);
                         if (nguoiLX == null)
@@ -111,11 +111,11 @@ namespace PrintGPLX.Presenation
                             continue;
                         }
 
-                        string soDK = PrintGPLX.Utils.CommonUtils.getThongTinCoBanAsString(nguoiLX);
+                        string thongTinCoBan = PrintGPLX.Utils.CommonUtils.getThongTinCoBanAsString(nguoiLX);
                         Bitmap Picture = EntityUtils.getBitmapJP2(nguoiLX.DuongDanAnhChanDung);
                         string duongDanSigned = nguoiLX.DuongDanAnhChuKy;
 
-                        string ThongTinKySo = PrintSigned.digitalSign(ck.TokenName, soDK, Picture, duongDanSigned);
+                        string ThongTinKySo = PrintSigned.digitalSign(ck.TokenName, thongTinCoBan, Picture, duongDanSigned);
                         Picture.Dispose();
 
                         if (nguoiLX != null)

@@ -12,7 +12,7 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
     {
         private ConnectDataBaseGPLX connectDataBaseGPLX = new ConnectDataBaseGPLX();
 
-        public DataTable danhSachCauHinh(string configName, string values, bool isAcitve)
+        public DataTable danhSachCauHinh(string configName, string values, bool isActive)
         {
             string sqlCommand = "select * from ConfigManager where 1 = 1";
             StringBuilder stringBuilder = new StringBuilder(sqlCommand);
@@ -27,10 +27,10 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
                 stringBuilder.Append(" and Value = @value");
                 listParam.Add(new SqlParameter("@value", values));
             }
-            if (isAcitve)
+            if (isActive)
             {
                 stringBuilder.Append(" and isActive = @isactive");
-                listParam.Add(new SqlParameter("@isactive", isAcitve));
+                listParam.Add(new SqlParameter("@isactive", isActive));
             }
 
             DataTable dt = connectDataBaseGPLX.commandResultDataTable(stringBuilder.ToString(), listParam.ToArray());
@@ -43,7 +43,7 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
             SqlParameter[] sqlParameters = new SqlParameter[8] { 
                 new SqlParameter("@configName", config.ConfigName != null ? (object) config.ConfigName : DBNull.Value),
                 new SqlParameter("@value", config.Value != null ? (object) config.Value : DBNull.Value),
-                new SqlParameter("@isActive", (object) config.IsActive),
+                new SqlParameter("@isActive", config.IsActive),
                  new SqlParameter("@createDate", CommonUtils.compareTime(config.CreateDate)>0 ? (object) config.CreateDate : DBNull.Value),
                 new SqlParameter("@userCreate", config.UserCreate != null ? (object) config.UserCreate : DBNull.Value),
                 new SqlParameter("@updateDate", CommonUtils.compareTime(config.UpdateDate)>0 ? (object) config.UpdateDate : DBNull.Value),
@@ -71,7 +71,7 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
             SqlParameter[] sqlParameters = new SqlParameter[7] { 
                 new SqlParameter("@configName", config.ConfigName != null ? (object) config.ConfigName : DBNull.Value),
                 new SqlParameter("@value", config.Value != null ? (object) config.Value : DBNull.Value),
-                new SqlParameter("@isActive", (object) config.IsActive),
+                new SqlParameter("@isActive", config.IsActive),
                 new SqlParameter("@note", config.Note != null ? (object) config.Note : DBNull.Value),
                 new SqlParameter("@updateDate", DateTime.Now),
                 new SqlParameter("@userUpdate", CommonUtils.nguoiDungLogin.HoTen),

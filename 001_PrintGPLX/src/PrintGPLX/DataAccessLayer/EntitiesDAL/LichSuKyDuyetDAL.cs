@@ -18,7 +18,6 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
 
         public void insert(LichSuKyDuyet ls)
         {
-            string maLS = System.DateTime.Now.ToString("ddMMyyyyhhmmsstt");
             string sql = "INSERT INTO LichSuKy VALUES( @kyThay, @noiDung, @ngayTao, @nguoiTao, @maNguoiKy);";
             SqlParameter[] param = new SqlParameter[5];
             param[0] = new SqlParameter("@kyThay", ls.KyThay);

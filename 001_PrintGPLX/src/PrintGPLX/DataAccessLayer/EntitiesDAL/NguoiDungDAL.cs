@@ -15,8 +15,8 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
         {
             string sql = "select count(*) from QTHT_NguoiDung where UserName = @username and Password = @password";
             SqlParameter[] param = new SqlParameter[2];
-            param[0] = new SqlParameter("@username", (object)nguoiDung.UserName ?? (object)DBNull.Value);
-            param[1] = new SqlParameter("@password", (object)nguoiDung.Password ?? (object)DBNull.Value);
+            param[0] = new SqlParameter("@username", (object)nguoiDung.UserName ?? DBNull.Value);
+            param[1] = new SqlParameter("@password", (object)nguoiDung.Password ?? DBNull.Value);
             int count = (int)connectDataBase.commandResult(sql,param);
 
             if (count > 0)
@@ -41,7 +41,7 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
         {
             string sql = "select Password from QTHT_NguoiDung where UserName = @username";
             SqlParameter[] param = new SqlParameter[1];
-            param[0] = new SqlParameter("@username", (object)nguoiDung.UserName ?? (object)DBNull.Value);
+            param[0] = new SqlParameter("@username", (object)nguoiDung.UserName ?? DBNull.Value);
             string password = (string)connectDataBase.commandResult(sql, param);
 
             return password;
@@ -53,7 +53,7 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
 
             string sql = "select * from QTHT_NguoiDung where UserName = @username";
             SqlParameter[] param = new SqlParameter[1];
-            param[0] = new SqlParameter("@username", (object)username ?? (object)DBNull.Value);
+            param[0] = new SqlParameter("@username", (object)username ?? DBNull.Value);
             DataTable dt = connectDataBase.commandResultDataTable(sql, param);
             if (dt != null && dt.Rows.Count > 0)
             {

@@ -82,7 +82,6 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
 
             String sql2 = sb.ToString();
             DataTable dt = connectDataBaseGPLX.commandResultDataTable(sql2, lstParam.ToArray());
-            int i = dt.Rows.Count;
             return dt;
         }
 
@@ -133,7 +132,6 @@ namespace PrintGPLX.DataAccessLayer.EntitiesDAL
 
             String sql2 = sb.ToString();
             DataTable dt = connectDataBaseGPLX.commandResultDataTable(sql2, lstParam.ToArray());
-            int i = dt.Rows.Count;
             return dt;
         }
 

@@ -7,6 +7,6 @@ namespace PrintGPLX.DataAccessLayer.Interface
        void insert(ConfigManager config);
        void update(string configOld, ConfigManager config);
        void update(string configOld, string configName);
-       System.Data.DataTable danhSachCauHinh(string configName, string values, bool isAcitve);
+       System.Data.DataTable danhSachCauHinh(string configName, string values, bool isActive);
     }
 }

@@ -310,8 +310,8 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
 
                 for (int i = 0; i < dgvDanhSachChoPheDuyet.Rows.Count; i++)
                 {
-                    bool flag = (bool)dgvDanhSachChoPheDuyet[0, i].EditedFormattedValue;
-                    if (flag)
+                    bool isChecked = (bool)dgvDanhSachChoPheDuyet[0, i].EditedFormattedValue;
+                    if (isChecked)
                     {
                         DataGridViewRow row = this.dgvDanhSachChoPheDuyet.Rows[i];
                         string madk = row.Cells["MaDK"].Value.ToString();
@@ -411,8 +411,8 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
                 return;
             }
             #endregion
-            bool flag = (bool)dgvDanhSachChoPheDuyet[0, RowIndex].EditedFormattedValue;
-            if (!flag)
+            bool isChecked = (bool)dgvDanhSachChoPheDuyet[0, RowIndex].EditedFormattedValue;
+            if (!isChecked)
             {
                 this.dgvDanhSachChoPheDuyet.Rows[RowIndex].Cells["chk"].Value = true;
                 numberOfChecked++;
@@ -443,8 +443,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
 
         private void dgvDanhSachChoPheDuyet_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char flag = ' ';
-            if (flag == e.KeyChar && dgvDanhSachChoPheDuyet.CurrentCell != null)
+            if (e.KeyChar == ' ' && dgvDanhSachChoPheDuyet.CurrentCell != null)
             {
                 int RowIndex = dgvDanhSachChoPheDuyet.CurrentCell.RowIndex;
                 if ((bool)dgvDanhSachChoPheDuyet[0, RowIndex].EditedFormattedValue) return;
@@ -509,8 +508,8 @@ namespace PrintGPLX.UserControls.UserControlQuanLyGPLXQuocTe
                                 
                 for (int i = 0; i < dgvDanhSachChoPheDuyet.Rows.Count; i++)
                 {
-                    bool flag = (bool)dgvDanhSachChoPheDuyet[0, i].EditedFormattedValue;
-                    if (flag)
+                    bool isChecked = (bool)dgvDanhSachChoPheDuyet[0, i].EditedFormattedValue;
+                    if (isChecked)
                     {
                         DataGridViewRow row = this.dgvDanhSachChoPheDuyet.Rows[i];
                         string madk = row.Cells["MaDK"].Value.ToString();

@@ -159,8 +159,8 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
                 return;
             foreach (DataGridViewRow row in dgvThongTinChiTietLoIn.Rows)
             {
-                string MaTT = CommonUtils.getDataFromCell(row, "TrangThai");
-                if (MaTT.Equals("1"))
+                string trangThai = CommonUtils.getDataFromCell(row, "TrangThai");
+                if (trangThai.Equals(DA_CHON_IN.ToString()))
                 {
                     DataGridViewDisableCheckBoxCell cell = row.Cells["chk"] as DataGridViewDisableCheckBoxCell;
                     cell.Enabled = false;
@@ -376,7 +376,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             if (dgvDanhSachLoChoIn.Rows.Count > 0)
             {
                 string _maLo = dgvDanhSachLoChoIn.SelectedRows[0].Cells["malo"].Value.ToString();
-                string _maTT = (cboTrangThai.SelectedItem as ComboboxTrangThai).MaTT.ToString();
+                string _maTT = (cboTrangThai.SelectedItem as ComboboxTrangThai).MaTT;
                 dgvThongTinChiTietLoIn.DataSource = unitOfWork.NguoiLXGPLXQTs.danhSachTimKiem(_maLo, _maTT, txtSoGPLX.Text.Trim(), txtHoVaTen.Text.Trim(), txtCMT.Text.Trim(), itemsCbo).ToList<NguoiLXGPLXQT_TrangThaiGPLX>();
 
                 //Kiểm tra các check box đăng bị disble chưa được chọn
@@ -415,7 +415,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
 
         private void HeaderCheckBox_MouseClick(object sender, MouseEventArgs e)
         {
-            CheckBox headerBox = ((CheckBox)sender);
+            CheckBox headerBox = (CheckBox)sender;
             if (headerBox.Checked)
             {
                 EnabledMenuItem(CHECK_ALL);
@@ -424,7 +424,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             {
                 EnabledMenuItem(null);
             }
-            HeaderCheckBoxClick((CheckBox)sender);
+            HeaderCheckBoxClick(headerBox);
         }
 
         private void HeaderCheckBoxClick(CheckBox HCheckBox)
@@ -605,7 +605,6 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             {
                 int countThanhCong = 0;
                 int countThatBai = 0;
-                IEnumerable<NguoiLXGPLXQT_TrangThaiGPLX> lstNguoiLXGPLX = (IEnumerable<NguoiLXGPLXQT_TrangThaiGPLX>)dgvThongTinChiTietLoIn.DataSource;
                 List<DataGridViewRow> lstRowSellect = new List<DataGridViewRow>();
                 foreach (DataGridViewRow row in dgvThongTinChiTietLoIn.Rows)
                 {
@@ -709,7 +708,6 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             {
                 int countThatBai = 0;
                 int countHetHan = 0;
-                IEnumerable<NguoiLXGPLXQT_TrangThaiGPLX> lstNguoiLXGPLX = (IEnumerable<NguoiLXGPLXQT_TrangThaiGPLX>)dgvThongTinChiTietLoIn.DataSource;
                 List<DataGridViewRow> lstRowSellect = new List<DataGridViewRow>();
 
                 foreach (DataGridViewRow row in dgvThongTinChiTietLoIn.Rows)
@@ -998,7 +996,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
                 nguoilx.NgaySua = DateTime.Now;
                 nguoilx.NguoiSua = CommonUtils.nguoiDungLogin.HoTen;
                 nguoilx.MaTT = trangthaimoi;
-                ((IRepository<NguoiLX_GPLXQT>)unitOfWork.NguoiLXGPLXQTs).Update(nguoilx);
+                unitOfWork.NguoiLXGPLXQTs.Update(nguoilx);
             } catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1081,7 +1079,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
                         continue;
                     }
                     nguoi.TrangThai = TrangThai;
-                    ((IRepository<NguoiLX_GPLXQT>)unitOfWork.NguoiLXGPLXQTs).Update(nguoi);
+                    unitOfWork.NguoiLXGPLXQTs.Update(nguoi);
                     CapNhatCheckBox(row, TrangThai);
                 }
             }
@@ -1090,7 +1088,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
         private void CapNhatCheckBox(DataGridViewRow row, int TrangThai)
         {
             row.Cells["TrangThai"].Value = TrangThai;
-            bool check = TrangThai == CHUA_CHON_IN ? true : false;
+            bool check = TrangThai == CHUA_CHON_IN;
             DataGridViewDisableCheckBoxCell cell = row.Cells["chk"] as DataGridViewDisableCheckBoxCell;
             cell.Enabled = check;
         }

@@ -21,7 +21,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             System.Windows.Forms.DataGridViewCellStyle headerStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle conDauStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.napjLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.nạpLạiDanhSáchToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.thêmMớiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sửaThôngTinToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.xóaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -42,7 +42,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.napjLToolStripMenuItem,
+            this.nạpLạiDanhSáchToolStripMenuItem,
             this.thêmMớiToolStripMenuItem,
             this.sửaThôngTinToolStripMenuItem,
             this.xóaToolStripMenuItem});
@@ -53,13 +53,13 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // napjLToolStripMenuItem
+            // nạpLạiDanhSáchToolStripMenuItem
             // 
-            this.napjLToolStripMenuItem.Image = global::PrintGPLX.Properties.Resources.Refresh;
-            this.napjLToolStripMenuItem.Name = "napjLToolStripMenuItem";
-            this.napjLToolStripMenuItem.Size = new System.Drawing.Size(129, 20);
-            this.napjLToolStripMenuItem.Text = "Nạp lại danh sách";
-            this.napjLToolStripMenuItem.Click += new System.EventHandler(this.napjLToolStripMenuItem_Click);
+            this.nạpLạiDanhSáchToolStripMenuItem.Image = global::PrintGPLX.Properties.Resources.Refresh;
+            this.nạpLạiDanhSáchToolStripMenuItem.Name = "nạpLạiDanhSáchToolStripMenuItem";
+            this.nạpLạiDanhSáchToolStripMenuItem.Size = new System.Drawing.Size(129, 20);
+            this.nạpLạiDanhSáchToolStripMenuItem.Text = "Nạp lại danh sách";
+            this.nạpLạiDanhSáchToolStripMenuItem.Click += new System.EventHandler(this.nạpLạiDanhSáchToolStripMenuItem_Click);
             // 
             // thêmMớiToolStripMenuItem
             // 
@@ -233,7 +233,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem napjLToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem nạpLạiDanhSáchToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem thêmMớiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sửaThôngTinToolStripMenuItem;
         private System.Windows.Forms.DataGridView dgvNguoiKyDuyet;

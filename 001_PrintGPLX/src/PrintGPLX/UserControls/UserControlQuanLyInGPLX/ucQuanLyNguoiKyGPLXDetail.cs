@@ -56,7 +56,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
                 if (e.RowIndex != dgvNguoiKyDuyet.Rows.Count)
                 {
                     //Trạng Thái
-                    string TrangThai = dgvNguoiKyDuyet.Rows[e.RowIndex].Cells["TrangThai"].Value.ToString(); ;
+                    string TrangThai = dgvNguoiKyDuyet.Rows[e.RowIndex].Cells["TrangThai"].Value.ToString();
                     if (TrangThai.Equals("True"))
                     {
                         e.Value = "Hoạt động";
@@ -66,7 +66,7 @@ namespace PrintGPLX.UserControls.UserControlQuanLyInGPLX
 
             }
         }
-        private void napjLToolStripMenuItem_Click(object sender, EventArgs e)
+        private void nạpLạiDanhSáchToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

@@ -84,7 +84,7 @@ namespace PrintGPLX.UserControls.UserControlQuanTriHeThong
                 model.Description = dgvDanhSachChiTiet.Rows[e.RowIndex].Cells["Description"].Value.ToString();
                 model.ConfigName = dgvDanhSachChiTiet.Rows[e.RowIndex].Cells["ConfigName"].Value.ToString();
                 model.Value = dgvDanhSachChiTiet.Rows[e.RowIndex].Cells["Value"].Value.ToString();
-                model.isActive = dgvDanhSachChiTiet.Rows[e.RowIndex].Cells["IsActive"].Value.ToString().ToLower() == "true" ? true : false;
+                model.isActive = dgvDanhSachChiTiet.Rows[e.RowIndex].Cells["IsActive"].Value.ToString().ToLower() == "true";
                 Presenation.frmCauHinhHeThong frm = new Presenation.frmCauHinhHeThong(model);
                 frm.ShowDialog();
 
