@@ -111,7 +111,7 @@ namespace PrintGPLX.Presenation
                             continue;
                         }
 
-                        string thongTinCoBan = PrintGPLX.Utils.CommonUtils.getThongTinCoBanAsString(nguoiLX);
+                        string thongTinCoBan = CommonUtils.getThongTinCoBanAsString(nguoiLX);
                         Bitmap Picture = EntityUtils.getBitmapJP2(nguoiLX.DuongDanAnhChanDung);
                         string duongDanSigned = nguoiLX.DuongDanAnhChuKy;
 
